@@ -1,0 +1,197 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using System.Management;
+using System.Drawing.Imaging;
+using Aspose.Html;
+using Aspose.Html.Drawing;
+using System.Linq;
+using Aspose.Html.Converters;
+using Aspose.Html.Rendering;
+using System.Security;
+
+namespace DataWipe
+{
+    // Main form class
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Builds a logical drive report based on the wipe results.
+        /// </summary>
+        WipeReportData BuildLogicalDriveReport(
+            long driveSizeBytes,
+            long sectorSize,
+            long erasedSectors,
+            long verifiedSectors,
+            int errors,
+            DateTime startTime,
+            DateTime endTime,
+            bool aborted)
+        {
+            var data = new WipeReportData();
+            // Whitespace and the "-" placeholder both count as missing for every field returned
+            // here.
+            GetPhysicalDiskInfoForDriveLetter(drive, out string model, out string serial, out string iface);
+            data.DiskType = (!string.IsNullOrWhiteSpace(model) && model != "-") ? model : "-";
+            data.DriveLetter = drive.TrimEnd('\\');
+            data.DriveSize = driveSizeBytes.ToString();
+            data.Volume = GetVolumeSerialNumber(drive[0]);
+            // If the disk reports no serial, or only the "-" placeholder, the volume serial of the
+            // drive letter is shown instead.
+            data.Serial = (!string.IsNullOrWhiteSpace(serial) && serial != "-") ? serial : GetVolumeSerialNumber(drive[0]);
+            data.Interface = (!string.IsNullOrWhiteSpace(iface) && iface != "-") ? iface : "Unknown";
+            // Rounds up so a partial last sector still counts: 1000 bytes at 512 per sector gives
+            // (1000 + 511) / 512 = 2. A sectorSize of zero throws DivideByZeroException.
+            long sectorsTotal = (driveSizeBytes + sectorSize - 1) / sectorSize;
+            data.Passes = Variables.passesforWipe.ToString();
+            data.ErasedSectors = erasedSectors + "/" + sectorsTotal + FormatBytesPercentage((erasedSectors * sectorSize), driveSizeBytes);
+            // When nothing was verified the field shows "-" rather than "0/N".
+            data.VerifiedSectors = verifiedSectors > 0 ? verifiedSectors + "/" + sectorsTotal + FormatBytesPercentage((verifiedSectors * sectorSize), driveSizeBytes) : "-";
+            data.Errors = errors.ToString();
+            data.Find = "OK";
+            data.Start = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
+            data.End = endTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
+            data.Duration = ((endTime - startTime).ToString(@"hh\:mm\:ss"));            
+            data.Status = aborted ? "Aborted" : "Completed";
+            return data;
+        }
+        /// <summary>
+        /// Builds a file/folder report based on the wipe results.
+        /// </summary>
+        WipeReportData BuildFilesFoldersReport(
+            long dataProcessedBytes,
+            long erasedFiles,
+            long totalFiles,
+            long totalDataBytes,
+            long verifiedFiles,
+            int errors,
+            DateTime startTime,
+            DateTime endTime,
+            bool aborted)
+        {
+
+            var data = new WipeReportData();
+            // Populate details for file/folder wipe
+            data.DiskType = "-";
+            GetPhysicalDiskInfoForDriveLetter(drive, out string model, out string serial, out string iface);
+            data.Serial = (!string.IsNullOrWhiteSpace(serial) && serial != "-") ? serial : GetVolumeSerialNumber(drive[0]);
+            data.Interface = (!string.IsNullOrWhiteSpace(iface) && iface != "-") ? iface : "Unknown";
+            // Drive-letter values are written first as fallbacks. If the first selected item has a
+            // tag, its own disk details replace them, with "-" rather than the volume serial when
+            // no serial is found. Only Serial and Interface are reset on an exception, so DiskType
+            // keeps whatever was last assigned.
+            try
+            {
+                if (selectedFiles != null && selectedFiles.Count > 0 && selectedFiles[0]?.Tag != null)
+                {
+                    // A tag of another type becomes null, the path becomes empty, and the lookup
+                    // returns only placeholders.
+                    var tag = selectedFiles[0].Tag as Variables.FileOrFolderTag;
+                    GetPhysicalDiskInfoForFileOrFolder(tag?.FullPath ?? "", out string model2, out string serial2, out string iface2);
+                    data.DiskType = (!string.IsNullOrWhiteSpace(model2) && model2 != "-") ? model2 : "-";
+                    data.Serial = (!string.IsNullOrWhiteSpace(serial2) && serial2 != "-") ? serial2 : "-";
+                    data.Interface = (!string.IsNullOrWhiteSpace(iface2) && iface2 != "-") ? iface2 : "Unknown";
+                }
+            }
+            catch
+            {
+                data.Serial = "-";
+                data.Interface = "Unknown";
+            }
+            // File and folder wipes always assume 512-byte sectors.
+            long sectorSize = 512;
+            long sectorsTotal = (totalDataBytes + sectorSize - 1) / sectorSize;
+            data.Passes = Variables.passesforWipe.ToString();
+            data.ErasedFiles = erasedFiles + "/" + totalFiles + FormatBytesPercentage(dataProcessedBytes, totalDataBytes);
+            data.VerifiedFiles = verifiedFiles > 0 ? verifiedFiles + "/" + totalFiles + FormatBytesPercentage(dataProcessedBytes, totalDataBytes) : "-";
+            data.Errors = errors.ToString();
+            data.Find = "OK";
+            data.Start = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
+            data.End = endTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
+            data.Duration = ((endTime - startTime).ToString(@"hh\:mm\:ss"));
+            data.Status = aborted ? "Aborted" : "Completed";
+            return data;
+        }
+        /// <summary>
+        /// Gets physical disk information for a file or folder path.
+        /// </summary>
+        void GetPhysicalDiskInfoForFileOrFolder(string path, out string model, out string serialNumber, out string interfaceType)
+        {
+            // Assigned first so every out parameter holds "-" even when the path is blank or has
+            // no root.
+            model = "-";
+            serialNumber = "-";
+            interfaceType = "-";
+            try
+            {
+                if (!string.IsNullOrWhiteSpace(path))
+                {
+                    // Returns "C:\" for "C:\dir\file" and an empty string for a relative path,
+                    // which skips the lookup.
+                    string driveLetter = Path.GetPathRoot(path);
+                    if (!string.IsNullOrEmpty(driveLetter))
+                        GetPhysicalDiskInfoForDriveLetter(driveLetter, out model, out serialNumber, out interfaceType);
+                }
+            }
+            catch
+            {
+                // Reset because the lookup may have set some outputs before it threw.
+                model = "-";
+                serialNumber = "-";
+                interfaceType = "-";
+            }
+        }
+        /// <summary>
+        /// Formats bytes percentage as a string (e.g. " (12.34 %)")
+        /// </summary>
+        string FormatBytesPercentage(long processedBytes, long totalBytes)
+        {
+            // A negative processed count or a non-positive total returns a bare "-" with no
+            // leading space or parentheses.
+            if (processedBytes < 0) return "-";
+            if (totalBytes <= 0) return "-";
+            // 256 of 1024 bytes gives " (25.00 %)". The "F2" format uses the current culture's
+            // decimal separator.
+            double percent = ((double)processedBytes / (double)totalBytes) * 100.0;
+            return $" (" + percent.ToString("F2") + " %)";
+        }
+        /// <summary>
+        /// Builds a file/folder report from the total and verified byte counts.
+        /// </summary>
+        WipeReportData BuildFilesFoldersReport(
+            long totalBytes,
+            long verifiedBytes,
+            int errors,
+            DateTime startTime,
+            DateTime endTime,
+            bool aborted)
+        {
+            var data = new WipeReportData();
+            data.DriveLetter = "Files/Folders";
+            data.Volume = "-";
+            data.Computer = "-";
+            data.Interface = "-";
+            data.Connection = "-";
+            data.DriveSize = FormatBytes(totalBytes);
+            data.DriveBytes = totalBytes.ToString();
+            data.TotalSectors = "-";
+            data.SectorSize = "-";
+            data.Partitions = "-";
+            data.Method = WipeMethod;
+            data.Passes = Variables.passesforWipe.ToString();
+            // This overload fills the erased and verified fields with formatted byte sizes, not
+            // item counts.
+            data.ErasedFiles = FormatBytes(totalBytes);
+            data.VerifiedFiles = verifiedBytes > 0 ? FormatBytes(verifiedBytes) : "-";
+            data.Start = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
+            data.Duration = ((endTime - startTime).ToString(@"hh\:mm\:ss"));
+            data.Errors = errors.ToString();
+            data.Find = "N/A";
+            data.Standard = GetWipeStandard(data.Method);
+            data.FileCount = fileCount.ToString();
+            data.TotalData = FormatBytes(totalBytes);
+            return data;
+        }
+    }
+}

@@ -1,0 +1,195 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using System.Security.Cryptography;
+using System.IO;
+using System.Management;
+using System.Runtime.CompilerServices;
+
+namespace DataWipe
+{
+    public partial class Form1 : Form
+    {
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void updatePhysicalDiskWipeStatus(int currentPass, int totalPasses, string passName, int passPercent, int overallPercent, long bytesWritten, long totalbytes)
+        {
+            try
+            {
+                currentFileEditLabel.Visible = false;
+                currentFileLabel.Visible = false;
+                totalFilesEdit.Visible = false;
+                totalFiles.Visible = false;
+                totalBytes.Visible = false;
+                totalBytesEdit.Visible = false;
+                convertingText.Visible = true;
+                selectedDriveLabel.Visible = true;
+                selectedDriveLabel.Text = "10220";
+                selectedDriveEdit.Visible = true;
+                // The "c" format gives [d.]hh:mm:ss[.fffffff], so 1 day, 2 h, 3 min and 4 s shows
+                // as "1.02:03:04".
+                TimeSpan t = DateTime.Now - wipestartdate;
+                string timeString = t.ToString("c");
+                timeElapsed.Visible = true;
+                timeElapsedEdit.Visible = true;
+                timeElapsedEdit.Text = timeString;
+                spaceWipedLabel.Visible = true;
+                spaceWipedEdit.Visible = true;
+                progressBar.Visible = true;
+                // Without a selected disk the drive text keeps its previous value.
+                if (selectedPhysicalDisk != null)
+                {
+                    selectedDriveEdit.Text = "10250" + selectedPhysicalDisk.Index + "10264" + selectedPhysicalDisk.Model;
+                }
+                convertingText.Text = "2262" + currentPass + "10274" + totalPasses + "10264" + passName + "10264" + passPercent + "10286";
+
+                string wrote = bytesWritten.ToB();
+                string dataType = totalbytes.ToB();
+                spaceWipedEdit.Text = wrote + "10292" + dataType;
+                // ProgressBar.Value throws ArgumentOutOfRangeException outside Minimum..Maximum,
+                // so overallPercent is clamped first; with Maximum 100, a value of 105 shows as
+                // 100.
+                progressBar.Value = Math.Max(progressBar.Minimum, Math.Min(progressBar.Maximum, overallPercent));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString(), "10302", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void updateFormatStatus(string time, long size)
+        {
+            try
+            {
+                // Only a positive size rewrites the title. A size of -1 gets its own title below,
+                // and 0 only refreshes the wiped amount.
+                if (size > 0)
+                {
+                    currentFileEditLabel.Visible = false;
+                    currentFileLabel.Visible = false;
+                    totalFilesEdit.Visible = false;
+                    totalFiles.Visible = false;
+                    totalBytes.Visible = false;
+                    totalBytesEdit.Visible = false;
+                    convertingText.Visible = true;
+
+                    string s = size.ToB();
+                    var dataType = "";
+                    if (totalFormat)
+                    {
+                        dataType = "10362";
+                    }
+                    else
+                    {
+                        dataType = "10398";
+                    }
+                    string title = drive + dataType + s;
+                    convertingText.Text = title;
+                }
+
+                selectedDriveLabel.Visible = true;
+                selectedDriveEdit.Visible = true;
+                selectedDriveEdit.Text = drive;
+                timeElapsed.Visible = true;
+                timeElapsedEdit.Visible = true;
+                timeElapsedEdit.Text = time;
+                // -1 skips the wiped-space fields entirely; any other value, including 0, shows
+                // size against spaceToWipe.
+                if (size == -1)
+                {
+                    convertingText.Visible = true;
+                    string title = "10444" + drive;
+                    convertingText.Text = title;
+                }
+                else
+                {
+                    spaceWipedLabel.Visible = true;
+                    spaceWipedEdit.Visible = true;
+                    string e = spaceToWipe.ToB();
+                    string wrote = size.ToB() + "10472" + e;
+                    spaceWipedEdit.Text = wrote;
+                }
+            }
+            catch { }
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string RandomDrives(int v)
+        {
+            const string chars = "10478";
+            // Each of the v characters is drawn independently from chars, so repeats can occur; v
+            // = 0 gives an empty string and a negative v throws.
+            return new string(Enumerable.Repeat(chars, v)
+              .Select(s => s[random.Next(s.Length)]).ToArray());
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void TreebgWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            FillTree();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void FillTree()
+        {
+            // FillTree runs on the worker thread, so every control change goes through Invoke.
+            // Invoke waits for the delegate, so treeNode is read only after Add1 has run.
+            this.Invoke(new Action(BeginTreeFill));
+            string[] files = null;
+            if (!selectingFiles)
+            {
+                try
+                {
+                    treeView1.Invoke(new Add(Add1), null, Environment.MachineName, 0, 0);
+                    TreeNode folderNode = treeNode;
+                    string srcFolder = sourcetxtBox.Text.Trim();
+                    files = Directory.GetFiles(srcFolder, "10554", SearchOption.TopDirectoryOnly);
+                    treeView1.Invoke(new Add(Add1), folderNode, srcFolder + "10564" + files.Length + "254", 1, 1);
+                    folderNode = treeNode;
+                    folderNode.Name = srcFolder;
+                    FillDirectory(srcFolder, folderNode);
+                    this.Invoke(new Action(EndFolderTreeFill));
+                }
+                catch { }
+                // Folder mode always stops here; on an exception EndFolderTreeFill is not reached.
+                return;
+            }
+
+            files = openfile.FileNames;
+            // An empty selection returns without calling EndTreeFill.
+            if (files.Length == 0) return;
+            // Only the first path is checked for a backslash.
+            if (files[0].LastIndexOf('\\') == -1)
+            {
+                this.Invoke(new Action(EndTreeFill));
+                return;
+            }
+
+            string folder = sourcetxtBox.Text;
+            treeView1.Invoke(new Add(Add1), null, Environment.MachineName, 0, 0);
+            TreeNode parent = treeNode;
+            parent.Name = Environment.MachineName;
+            treeView1.Invoke(new Add(Add1), treeNode, folder, 1, 1);
+            parent = treeNode;
+            parent.Name = folder;
+            for (int i = 0; i < files.Length; i++)
+            {
+                string fileName = files[i];
+                string node = string.Empty;
+                int index = fileName.LastIndexOf('\\');
+                if (index != -1)
+                {
+
+                    // The node text is the part after the last backslash ("C:\a\b.txt" gives
+                    // "b.txt"), while Name below keeps the full path.
+                    node = fileName.Substring(index + 1);
+                }
+                treeView1.Invoke(new Add(Add1), parent, node, 2, 2);
+                treeNode.Name = fileName;
+            }
+            this.Invoke(new Action(EndTreeFill));
+        }
+    }
+}
