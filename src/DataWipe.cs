@@ -24,6 +24,8 @@ namespace DataWipe
             return RunWipe(this, ez_del56.f_6);
         }
 
+        internal static FileWipe JXYBYLb9yCK7npFYdVR;
+
         /// <summary>
         /// IsInstanceNull and GetInstance read the same static field. GetInstance returns null
         /// while that field is unassigned, so check first.
@@ -170,6 +172,17 @@ namespace DataWipe
                 {
                     return _Position;
                 }
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public WipeProgressEventArgs(long iPosition, FileWipe.WipeProgressEventArgs.EEventType evType, int iCurrentStep, int iMaxSteps)
+            {
+                InvokeAction(ez_del0.f_0);
+                InvokeAction(ez_del0.f_1);
+                _Position = iPosition;
+                _EventType = evType;
+                _CurrentStep = iCurrentStep;
+                _MaxSteps = iMaxSteps;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -95,7 +95,7 @@ namespace DataWipe
                 long ullEndPos;
 
                 BW.Seek(0, SeekOrigin.Begin);
-                this.EventRaise(FS.Position, WipeProgressEventArgs.EEventType.StartOfFile);
+                this.event_WipeProgress(FS.Position, WipeProgressEventArgs.EEventType.StartOfFile);
 
                 iBytesToWrite = _Buffer.Length;
                 // Full buffers are written while a whole one still fits. For example, a length of
@@ -116,7 +116,7 @@ namespace DataWipe
                     // written since the last one.
                     if (ulSize >= _WriteProgressByteStep)
                     {
-                        this.EventRaise(FS.Position, WipeProgressEventArgs.EEventType.InFile);
+                        this.event_WipeProgress(FS.Position, WipeProgressEventArgs.EEventType.InFile);
                         ulSize = 0L;
                     }
 
@@ -130,7 +130,7 @@ namespace DataWipe
                     if (_IsRandomBuffer)
                     {
                         // The buffer is refilled after every block, so consecutive blocks differ.
-                        FillRandomBuffer();
+                        FillBuffer();
                     }
 
                 }
@@ -145,7 +145,7 @@ namespace DataWipe
                 }
                 BW.Flush();
 
-                this.EventRaise(FS.Position, WipeProgressEventArgs.EEventType.EndOfFile);
+                this.event_WipeProgress(FS.Position, WipeProgressEventArgs.EEventType.EndOfFile);
 
                 waResult = EWipeResult.Success;
             }
@@ -163,7 +163,7 @@ namespace DataWipe
                 // alike.
                 if (_OpenFileOnEachStep == true)
                 {
-                    CloseFiles();
+                    CloseFile();
                 }
             }
 
@@ -174,11 +174,11 @@ namespace DataWipe
                 {
                     if (waResult == EWipeResult.Success)
                     {
-                        LogFile.Write("ErasureStep: " + _CurrentWipeStep + "  Buffer: random...");
+                        Log.WriteLog("ErasureStep: " + _CurrentWipeStep + "  Buffer: random...");
                     }
                     else
                     {
-                        LogFile.Write("ErasureStep: " + _CurrentWipeStep + "  Buffer: random... failed");
+                        Log.WriteLog("ErasureStep: " + _CurrentWipeStep + "  Buffer: random... failed");
                     }
                 }
                 else // use a repetetive buffer
@@ -192,7 +192,7 @@ namespace DataWipe
                         RandData[i] = _Buffer[i];
                     Buffer = Convert.ToBase64String(RandData);
                     Buffer = Buffer.Replace("+", "");
-                    LogFile.Write("ErasureStep: " + _CurrentWipeStep + "  Buffer: " + Buffer + "...");
+                    Log.WriteLog("ErasureStep: " + _CurrentWipeStep + "  Buffer: " + Buffer + "...");
                 }
             }
             catch
@@ -319,6 +319,34 @@ namespace DataWipe
             {
                 LastErrorMessage = ex.Message;
                 waResult = EWipeResult.DirectoryRenameError;
+            }
+
+            return waResult;
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private EWipeResult SetMACTime(string sPath, DateTime dtTime)
+        {
+            EWipeResult waResult = EWipeResult.Success;
+            bool bIsDirectory = Directory.Exists(sPath);
+
+            try
+            {
+
+                // A zero time means a random date between the FileMACTimeRandomMin and
+                // FileMACTimeRandomMax years.
+                if (dtTime.Ticks == 0L)
+                    dtTime = new DateTime(_RND.Next(_FileMACTimeRandomMin, _FileMACTimeRandomMax + 1), 1, 1).AddDays(_RND.Next(365));
+                FileSystemInfo fsiEntry = bIsDirectory ? (FileSystemInfo)new DirectoryInfo(sPath) : new FileInfo(sPath);
+                fsiEntry.CreationTime = dtTime;
+                fsiEntry.LastWriteTime = dtTime;
+                fsiEntry.LastAccessTime = dtTime;
+            }
+            catch (Exception ex)
+            {
+                LastErrorMessage = ex.Message;
+                waResult = bIsDirectory ? EWipeResult.DirectorySetDateTimeError : EWipeResult.FileSetDateTimeError;
             }
 
             return waResult;

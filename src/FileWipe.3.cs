@@ -18,10 +18,10 @@ namespace DataWipe
             // after an earlier run stopped partway.
             this._CurrentWipeStep = 0;
             this._Abort = false;
-            if (this.DriveWiping)
+            if (DriveWiping)
             {
                 // Resized before any fill, so all passes of this call use the same buffer.
-                this.ResizeBuffer(8192);
+                this.SetBufferLength(8192);
             }
             try
             {
@@ -37,7 +37,7 @@ namespace DataWipe
                     // advances the stream past the wiped range.
                     case FileWipe.EWipeMethod.WipeFileSimple:
                         this._MaxWipeSteps = 1;
-                        this.FillBufferWithString(this._WipeString);
+                        this.FillBuffer(this._WipeString);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         result = FileWipe.EWipeResult.Success;
                         break;
@@ -47,9 +47,9 @@ namespace DataWipe
                         // cover bytes 4096 to 12287, and the stream ends at 12288.
                         startPosition = stream.Position;
                         this._MaxWipeSteps = 2;
-                        this.FillBufferWithByte(0);
+                        this.FillBuffer(0);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithString(this._WipeString);
+                        this.FillBuffer(this._WipeString);
                         // Without this seek the second pass would land on the following bytes, and
                         // the zeroed range would keep zeros as its final content.
                         stream.Seek(startPosition, SeekOrigin.Begin);
@@ -60,15 +60,15 @@ namespace DataWipe
                     case FileWipe.EWipeMethod.WipeFileSecure:
                         this._MaxWipeSteps = 4;
                         startPosition = stream.Position;
-                        this.FillBufferWithByte(0);
+                        this.FillBuffer(0);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithByte(128);
+                        this.FillBuffer(128);
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithByte(255);
+                        this.FillBuffer(255);
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithString(this._WipeString);
+                        this.FillBuffer(this._WipeString);
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         result = FileWipe.EWipeResult.Success;
@@ -76,14 +76,14 @@ namespace DataWipe
 
                     case FileWipe.EWipeMethod.Zero:
                         this._MaxWipeSteps = 1;
-                        this.FillBufferWithByte(0);
+                        this.FillBuffer(0);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         result = FileWipe.EWipeResult.Success;
                         break;
 
                     case FileWipe.EWipeMethod.Random:
                         this._MaxWipeSteps = 1;
-                        this.FillBufferRandom();
+                        this.FillBuffer();
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         result = FileWipe.EWipeResult.Success;
                         break;
@@ -91,9 +91,9 @@ namespace DataWipe
                     case FileWipe.EWipeMethod.RandomZero:
                         this._MaxWipeSteps = 2;
                         startPosition = stream.Position;
-                        this.FillBufferRandom();
+                        this.FillBuffer();
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithByte(0);
+                        this.FillBuffer(0);
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         result = FileWipe.EWipeResult.Success;
@@ -102,9 +102,9 @@ namespace DataWipe
                     case FileWipe.EWipeMethod.ZeroRandom:
                         this._MaxWipeSteps = 2;
                         startPosition = stream.Position;
-                        this.FillBufferWithByte(0);
+                        this.FillBuffer(0);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferRandom();
+                        this.FillBuffer();
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         result = FileWipe.EWipeResult.Success;
@@ -113,12 +113,12 @@ namespace DataWipe
                     case FileWipe.EWipeMethod.MSCipher:
                         this._MaxWipeSteps = 3;
                         startPosition = stream.Position;
-                        this.FillBufferWithByte(0);
+                        this.FillBuffer(0);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithByte(128);
+                        this.FillBuffer(128);
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithByte(255);
+                        this.FillBuffer(255);
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         result = FileWipe.EWipeResult.Success;
@@ -127,12 +127,12 @@ namespace DataWipe
                     case FileWipe.EWipeMethod.NAVSO_MFM:
                         this._MaxWipeSteps = 3;
                         startPosition = stream.Position;
-                        this.FillBufferWithByte(255);
+                        this.FillBuffer(255);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithString("");
+                        this.FillBuffer("");
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferRandom();
+                        this.FillBuffer();
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         result = FileWipe.EWipeResult.Success;
@@ -141,12 +141,12 @@ namespace DataWipe
                     case FileWipe.EWipeMethod.NAVSO_RLL:
                         this._MaxWipeSteps = 3;
                         startPosition = stream.Position;
-                        this.FillBufferWithByte(255);
+                        this.FillBuffer(255);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithString("");
+                        this.FillBuffer("");
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferRandom();
+                        this.FillBuffer();
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         result = FileWipe.EWipeResult.Success;
@@ -155,12 +155,12 @@ namespace DataWipe
                     case FileWipe.EWipeMethod.DoD_USAF:
                         this._MaxWipeSteps = 3;
                         startPosition = stream.Position;
-                        this.FillBufferWithByte(0);
+                        this.FillBuffer(0);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithByte(255);
+                        this.FillBuffer(255);
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferRandom();
+                        this.FillBuffer();
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         result = FileWipe.EWipeResult.Success;
@@ -169,15 +169,15 @@ namespace DataWipe
                     case FileWipe.EWipeMethod.BitToggle:
                         this._MaxWipeSteps = 4;
                         startPosition = stream.Position;
-                        this.FillBufferWithByte(0);
+                        this.FillBuffer(0);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithByte(255);
+                        this.FillBuffer(255);
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithByte(0);
+                        this.FillBuffer(0);
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithByte(255);
+                        this.FillBuffer(255);
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         result = FileWipe.EWipeResult.Success;
@@ -188,17 +188,17 @@ namespace DataWipe
                         // random pass.
                         this._MaxWipeSteps = 7;
                         startPosition = stream.Position;
-                        this.FillBufferWithByte(0);
+                        this.FillBuffer(0);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         for (int pass = 0; pass < 5; pass++)
                         {
                             // Even passes write 255 and odd passes write 0. After the leading zero
                             // pass, the loop therefore writes 255, 0, 255, 0, 255.
-                            this.FillBufferWithByte((byte)(pass % 2 == 0 ? 255 : 0));
+                            this.FillBuffer((byte)(pass % 2 == 0 ? 255 : 0));
                             stream.Seek(startPosition, SeekOrigin.Begin);
                             stream.Write(this._Buffer, 0, this._Buffer.Length);
                         }
-                        this.FillBufferRandom();
+                        this.FillBuffer();
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         result = FileWipe.EWipeResult.Success;
@@ -208,14 +208,14 @@ namespace DataWipe
                         // Seven writes in all: 255, then 0, then five random passes.
                         this._MaxWipeSteps = 7;
                         startPosition = stream.Position;
-                        this.FillBufferWithByte(255);
+                        this.FillBuffer(255);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithByte(0);
+                        this.FillBuffer(0);
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         for (int pass = 0; pass < 5; pass++)
                         {
-                            this.FillBufferRandom();
+                            this.FillBuffer();
                             stream.Seek(startPosition, SeekOrigin.Begin);
                             stream.Write(this._Buffer, 0, this._Buffer.Length);
                         }
@@ -227,23 +227,23 @@ namespace DataWipe
                         // byte values, 6 strings and 4 random.
                         this._MaxWipeSteps = 35;
                         startPosition = stream.Position;
-                        this.FillBufferRandom();
+                        this.FillBuffer();
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         for (int pass = 0; pass < 3; pass++)
                         {
-                            this.FillBufferRandom();
+                            this.FillBuffer();
                             stream.Seek(startPosition, SeekOrigin.Begin);
                             stream.Write(this._Buffer, 0, this._Buffer.Length);
                         }
-                        this.FillBufferWithByte(85);
+                        this.FillBuffer(85);
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
-                        this.FillBufferWithByte(170);
+                        this.FillBuffer(170);
                         stream.Seek(startPosition, SeekOrigin.Begin);
                         stream.Write(this._Buffer, 0, this._Buffer.Length);
                         foreach (string pattern in new string[] { "", "", "" })
                         {
-                            this.FillBufferWithString(pattern);
+                            this.FillBuffer(pattern);
                             stream.Seek(startPosition, SeekOrigin.Begin);
                             stream.Write(this._Buffer, 0, this._Buffer.Length);
                         }
@@ -251,19 +251,19 @@ namespace DataWipe
                         // The byte cast never truncates, because value stays within 0 to 255.
                         for (int value = 0; value <= 255; value += 17)
                         {
-                            this.FillBufferWithByte((byte)value);
+                            this.FillBuffer((byte)value);
                             stream.Seek(startPosition, SeekOrigin.Begin);
                             stream.Write(this._Buffer, 0, this._Buffer.Length);
                         }
                         foreach (string pattern in new string[] { "", "", "", "", "", "" })
                         {
-                            this.FillBufferWithString(pattern);
+                            this.FillBuffer(pattern);
                             stream.Seek(startPosition, SeekOrigin.Begin);
                             stream.Write(this._Buffer, 0, this._Buffer.Length);
                         }
                         for (int pass = 0; pass < 4; pass++)
                         {
-                            this.FillBufferRandom();
+                            this.FillBuffer();
                             stream.Seek(startPosition, SeekOrigin.Begin);
                             stream.Write(this._Buffer, 0, this._Buffer.Length);
                         }

@@ -11,20 +11,20 @@ namespace DataWipe
 		{
 			FileWipe.EWipeResult WipeWithByte(byte value)
 			{
-				this._SetWipeByte(value);
-				return this._WipeFile();
+				this.FillBuffer(value);
+				return this.Overwrite();
 			}
 
 			FileWipe.EWipeResult WipeWithRandom()
 			{
-				this._SetWipeRandom();
-				return this._WipeFile();
+				this.FillBuffer();
+				return this.Overwrite();
 			}
 
 			FileWipe.EWipeResult WipeWithString(string text)
 			{
-				this._SetWipeString(text);
-				return this._WipeFile();
+				this.FillBuffer(text);
+				return this.Overwrite();
 			}
 
 			// Runs the passes in order and stops at the first result other than Success, returning
@@ -51,7 +51,7 @@ namespace DataWipe
 			{
 				// If this open fails we return before the try, so the finally block never tries to
 				// close a file that was not opened.
-				result = this._OpenFileOnce();
+				result = this.OpenFile();
 				if (result != FileWipe.EWipeResult.Success)
 				{
 					return result;
@@ -219,7 +219,7 @@ namespace DataWipe
 				// always before truncate, rename and delete.
 				if (!this._OpenFileOnEachStep)
 				{
-					this._CloseFile();
+					this.CloseFile();
 				}
 			}
 
@@ -243,7 +243,7 @@ namespace DataWipe
 			}
 			if ((this._WipeAction & FileWipe.EWipeAction.ChangeMACTime) == FileWipe.EWipeAction.ChangeMACTime)
 			{
-				result = this._WipeChangeMACTime(this._FileMACTime);
+				result = this.SetMACTime(this._FileName, this._FileMACTime);
 				if (result != FileWipe.EWipeResult.Success)
 				{
 					return result;
@@ -251,7 +251,7 @@ namespace DataWipe
 			}
 			if ((this._WipeAction & FileWipe.EWipeAction.DeleteFile) == FileWipe.EWipeAction.DeleteFile)
 			{
-				result = this._WipeDelete();
+				result = this.DeleteFile();
 				if (result != FileWipe.EWipeResult.Success)
 				{
 					return result;

@@ -12,7 +12,7 @@ namespace DataWipe
 
         /// <summary>
         /// Static, so this setting is shared by every instance; while true, FillBuffer(string)
-        /// keeps the current buffer length instead of fitting it to the pattern.
+        /// keeps a non-empty buffer's length instead of fitting it to the pattern.
         /// </summary>
         public static bool DriveWiping;
         /// <summary>
@@ -359,6 +359,44 @@ namespace DataWipe
             return result;
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private EWipeResult _WipeTruncateFile()
+        {
+            EWipeResult result;
+            try
+            {
+                // Opening with Truncate cuts the file to length 0.
+                new FileStream(_FileName, FileMode.Truncate).Close();
+                result = EWipeResult.Success;
+            }
+            catch (Exception ex)
+            {
+                LastErrorMessage = ex.Message;
+                result = EWipeResult.FileTruncateError;
+            }
+            return result;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private EWipeResult _WipeRename()
+        {
+            EWipeResult result;
+            try
+            {
+                // A random name of the same length in the same folder; later steps act on it.
+                string sNewName = Path.Combine(Path.GetDirectoryName(_FileName), Fnc.GetRandomFileName(Path.GetFileName(_FileName)));
+                File.Move(_FileName, sNewName);
+                _FileName = sNewName;
+                result = EWipeResult.Success;
+            }
+            catch (Exception ex)
+            {
+                LastErrorMessage = ex.Message;
+                result = EWipeResult.FileRenameError;
+            }
+            return result;
+        }
+
         #endregion
 
         #region ProtectedMethods
@@ -386,9 +424,10 @@ namespace DataWipe
 
             byte[] bytes = new UTF8Encoding().GetBytes(sData);
 
-            // The length test counts characters, not bytes, so a one-character pattern keeps
-            // whatever buffer length exists, even if that character encodes to several bytes.
-            if (DriveWiping == false && _BufferAutoFitWipeString && sData.Length > 1)
+            // The length test counts characters, not bytes, so a one-character pattern keeps the
+            // length of a non-empty buffer, even if that character encodes to several bytes. An
+            // empty buffer (a fresh FileWipe) is always fitted.
+            if (_Buffer.Length == 0 || (DriveWiping == false && _BufferAutoFitWipeString && sData.Length > 1))
             {
                 // Round down to a whole number of pattern repeats so the buffer never ends
                 // mid-pattern. Example: 102400 with a 3-byte pattern gives 34133 * 3 = 102399. The
@@ -446,6 +485,12 @@ namespace DataWipe
             // The buffer is refilled from the seeded Random, not a cryptographic generator.
             // Callers that need fresh data for each write must call this again.
             _RND.NextBytes(_Buffer);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SetBufferLength(int iLength)
+        {
+            Array.Resize(ref _Buffer, iLength);
         }
 
         #endregion

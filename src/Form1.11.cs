@@ -55,7 +55,7 @@ namespace DataWipe
             }
             catch (Exception ex)
             {
-                DlgLog("image extension error", ex);
+                Log.WriteErrorLog("image extension error: " + ex);
                 num = 1;
             }
             return num;

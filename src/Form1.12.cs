@@ -138,11 +138,11 @@ namespace DataWipe
             // its values again.
             if (tabControl.SelectedTab == wipeOptions)
             {
-                ResetValues();
+                getdefaultwipeoption();
             }
             else if (tabControl.SelectedTab == profileTab)
             {
-                LoadProfile();
+                getprofiledetails();
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -332,10 +332,10 @@ namespace DataWipe
             this.selectedPhysicalDisk = (this.diskList.SelectedItem as PhysicalDiskItem);
             if (this.selectedPhysicalDisk != null)
             {
-                if (this.selectedPhysicalDisk.LogicalDisks.Count > 0)
+                if (this.selectedPhysicalDisk.DriveLetters.Count > 0)
                 {
                     // Each logical disk is shown through its ToString, separated by ", ".
-                    config = string.Join(", ", this.selectedPhysicalDisk.LogicalDisks);
+                    config = string.Join(", ", this.selectedPhysicalDisk.DriveLetters);
                 }
                 // Produces Model:\Serial:\Size:\Disks. With no logical disks the text ends in a
                 // trailing ":\".
@@ -345,7 +345,7 @@ namespace DataWipe
                     ":\\",
                     this.selectedPhysicalDisk.SerialNumber,
                     ":\\",
-                    this.selectedPhysicalDisk.Size,
+                    this.selectedPhysicalDisk.SizeText,
                     ":\\",
                     config
                 });

@@ -10,39 +10,39 @@ namespace DataWipe
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void GenerateWipeReport(WipeReportData report)
         {
-            Report("Organisation:", report.Organisation);
+            Report("Organisation:", report.Organization);
             Report("Availability:", report.Availability);
             Report("License:", report.License);
             Report("File wipe start:", report.WipeStartDate);
             Report("Report ID:", report.ReportId);
-            Report("Wipe method:", report.WipeMethod);
+            Report("Wipe method:", report.ErasureMethod);
             Report("Source", report.EvidenceType);
-            Report("Technician:", report.Technician);
+            Report("Technician:", report.Operator);
             Report("Notes", report.Notes);
             Report("Supplied hash algorithm", report.HashAlgorithm);
             Report("Location:", report.Location);
-            Report("Source type:", report.SourceType);
-            Report("Disk Model Number:", report.DiskModelNumber);
-            Report("UID:", report.UID);
+            Report("Source type:", report.TargetType);
+            Report("Disk Model Number:", report.DiskModel);
+            Report("UID:", report.SerialNumber);
             Report("Disk Serial Number:", report.DiskSerialNumber);
             Report("Disk name:", report.DiskName);
             Report("Source path:", report.SourcePath);
-            Report("Source disk size:", report.DiskSize);
-            Report("Source disk size (bytes):", report.DiskSizeBytes);
-            Report("Total sectors:", report.TotalSectors);
+            Report("Source disk size:", report.Size);
+            Report("Source disk size (bytes):", report.SizeBytes);
+            Report("Total sectors:", report.Sectors);
             Report("Sector size:", report.SectorSize);
             Report("Comments:", report.Comments);
             Report("Total capacity", report.Capacity);
-            Report("Number of passes:", report.PassesMade);
-            Report("Capacity Erased:", report.DataErased);
-            Report("Data verified:", report.DataVerified);
-            Report("Wipe start:", report.WipeStart);
-            Report("Verification:", report.DataVerified);
-            Report("Time taken to wipe:", report.TimeTaken);
+            Report("Number of passes:", report.ErasurePasses);
+            Report("Capacity Erased:", report.ErasedData);
+            Report("Data verified:", report.VerifiedData);
+            Report("Wipe start:", report.ErasureStarted);
+            Report("Verification:", report.VerifiedData);
+            Report("Time taken to wipe:", report.ErasureTime);
             Report("Errors", report.Errors);
-            Report("Wipe data format shell status:", report.ScsiFormatUnitStatus);
-            Report("Wipe standard:", report.WipeStandard);
-            Report("Wipe completion results: ", report.WipeResult);
+            Report("Wipe data format shell status:", report.ScsiFormatUnit);
+            Report("Wipe standard:", report.ErasureStandard);
+            Report("Wipe completion results: ", report.ErasureStatus);
 
             // The two file-list rows are added only for a files-and-folders wipe, after all the
             // disk rows.
@@ -102,16 +102,16 @@ namespace DataWipe
 
             WipeReportData report = new WipeReportData();
             // Null or blank inputs become "", so these fields are never null.
-            report.Organisation = string.IsNullOrWhiteSpace(organisation) ? "" : organisation;
+            report.Organization = string.IsNullOrWhiteSpace(organisation) ? "" : organisation;
             report.Availability = string.IsNullOrWhiteSpace(availability) ? "" : availability;
             report.License = string.IsNullOrWhiteSpace(license) ? "" : license;
             report.WipeStartDate = this.wipestartdate.ToString("HH:mm:ss dd MMM yyyy");
             // The export counter is appended only when a UID exists, e.g. "ABC" and 3 give
             // "ABC_3". An empty UID gives an empty ID.
             report.ReportId = string.IsNullOrWhiteSpace(UID) ? "" : UID + "_" + this.exportInt.ToString();
-            report.WipeMethod = Methods.wipeMethod();
+            report.ErasureMethod = Methods.wipeMethod();
             report.EvidenceType = string.IsNullOrWhiteSpace(evidenceType) ? "" : evidenceType;
-            report.Technician = string.IsNullOrWhiteSpace(technician) ? "" : technician;
+            report.Operator = string.IsNullOrWhiteSpace(technician) ? "" : technician;
             report.Notes = string.IsNullOrWhiteSpace(notesText) ? "" : notesText;
             report.HashAlgorithm = string.IsNullOrWhiteSpace(hashAlgorithm) ? "" : hashAlgorithm;
             report.Location = string.IsNullOrWhiteSpace(location) ? "" : location;
@@ -140,33 +140,33 @@ namespace DataWipe
             // sectors gives 2 sectors. sectorSize must be positive or this throws.
             long totalSectors = (diskSizeBytes + sectorSize - 1) / sectorSize;
 
-            report.SourceType = "Physical disk";
-            report.DiskModelNumber = string.IsNullOrWhiteSpace(selectedPhysicalDisk.model) ? "" : selectedPhysicalDisk.model;
+            report.TargetType = "Physical disk";
+            report.DiskModel = string.IsNullOrWhiteSpace(selectedPhysicalDisk.Model) ? "" : selectedPhysicalDisk.Model;
             string UID = Methods.getUID();
-            report.UID = string.IsNullOrWhiteSpace(UID) ? "" : UID;
-            report.DiskSerialNumber = string.IsNullOrWhiteSpace(selectedPhysicalDisk.serial) ? "" : selectedPhysicalDisk.serial;
-            report.DiskName = string.IsNullOrWhiteSpace(selectedPhysicalDisk.name) ? "" : selectedPhysicalDisk.name;
-            report.SourcePath = string.IsNullOrWhiteSpace(selectedPhysicalDisk.name) ? "" : selectedPhysicalDisk.name;
-            report.DiskSize = FormatBytes(diskSizeBytes);
-            report.DiskSizeBytes = diskSizeBytes.ToString();
-            report.TotalSectors = totalSectors.ToString();
+            report.SerialNumber = string.IsNullOrWhiteSpace(UID) ? "" : UID;
+            report.DiskSerialNumber = string.IsNullOrWhiteSpace(selectedPhysicalDisk.SerialNumber) ? "" : selectedPhysicalDisk.SerialNumber;
+            report.DiskName = string.IsNullOrWhiteSpace(selectedPhysicalDisk.DeviceId) ? "" : selectedPhysicalDisk.DeviceId;
+            report.SourcePath = string.IsNullOrWhiteSpace(selectedPhysicalDisk.DeviceId) ? "" : selectedPhysicalDisk.DeviceId;
+            report.Size = FormatBytes(diskSizeBytes);
+            report.SizeBytes = diskSizeBytes.ToString();
+            report.Sectors = totalSectors.ToString();
             report.SectorSize = sectorSize.ToString();
             report.Comments = "";
-            report.Capacity = GetCapacityText();
-            report.PassesMade = Variables.passesforWipe.ToString();
-            report.DataErased = FormatErasedData(erasedSectors, totalSectors, sectorSize);
+            report.Capacity = selectedPhysicalDisk.SizeText;
+            report.ErasurePasses = Variables.passesforWipe.ToString();
+            report.ErasedData = FormatErasedData(erasedSectors, totalSectors, sectorSize);
             // No verified sectors leaves the verification cells blank rather than showing 0%.
-            report.DataVerified = verifiedSectors > 0
+            report.VerifiedData = verifiedSectors > 0
                 ? FormatErasedData(verifiedSectors, totalSectors, sectorSize)
                 : "";
-            report.WipeStart = startTime.ToString("HH:mm:ss dd MMM yyyy");
-            report.TimeTaken = (endTime - startTime).ToString(@"hh\:mm\:ss");
+            report.ErasureStarted = startTime.ToString("HH:mm:ss dd MMM yyyy");
+            report.ErasureTime = (endTime - startTime).ToString(@"hh\:mm\:ss");
             report.Errors = errors.ToString();
-            report.ScsiFormatUnitStatus = scsiFormatUnitStatus;
+            report.ScsiFormatUnit = scsiFormatUnitStatus;
             // The standard name is derived from the pass count text, so PassesMade must be set
             // first.
-            report.WipeStandard = GetWipeStandardName(report.PassesMade);
-            report.WipeResult = aborted ? "Aborted" : "Successfully wiped";
+            report.ErasureStandard = GetWipeStandardName(report.ErasurePasses);
+            report.ErasureStatus = aborted ? "Aborted" : "Successfully wiped";
 
             return report;
         }

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.Management;
 using System.Drawing.Imaging;
 using Aspose.Html;
-using Aspose.Html.Drawing;
 using System.Linq;
-using Aspose.Html.Converters;
 using Aspose.Html.Rendering;
 using System.Security;
 
@@ -33,27 +31,27 @@ namespace DataWipe
             // Whitespace and the "-" placeholder both count as missing for every field returned
             // here.
             GetPhysicalDiskInfoForDriveLetter(drive, out string model, out string serial, out string iface);
-            data.DiskType = (!string.IsNullOrWhiteSpace(model) && model != "-") ? model : "-";
+            data.DiskModel = (!string.IsNullOrWhiteSpace(model) && model != "-") ? model : "-";
             data.DriveLetter = drive.TrimEnd('\\');
-            data.DriveSize = driveSizeBytes.ToString();
+            data.Size = driveSizeBytes.ToString();
             data.Volume = GetVolumeSerialNumber(drive[0]);
             // If the disk reports no serial, or only the "-" placeholder, the volume serial of the
             // drive letter is shown instead.
-            data.Serial = (!string.IsNullOrWhiteSpace(serial) && serial != "-") ? serial : GetVolumeSerialNumber(drive[0]);
-            data.Interface = (!string.IsNullOrWhiteSpace(iface) && iface != "-") ? iface : "Unknown";
+            data.DiskSerialNumber = (!string.IsNullOrWhiteSpace(serial) && serial != "-") ? serial : GetVolumeSerialNumber(drive[0]);
+            data.Transport = (!string.IsNullOrWhiteSpace(iface) && iface != "-") ? iface : "Unknown";
             // Rounds up so a partial last sector still counts: 1000 bytes at 512 per sector gives
             // (1000 + 511) / 512 = 2. A sectorSize of zero throws DivideByZeroException.
             long sectorsTotal = (driveSizeBytes + sectorSize - 1) / sectorSize;
-            data.Passes = Variables.passesforWipe.ToString();
-            data.ErasedSectors = erasedSectors + "/" + sectorsTotal + FormatBytesPercentage((erasedSectors * sectorSize), driveSizeBytes);
+            data.ErasurePasses = Variables.passesforWipe.ToString();
+            data.ErasedData = erasedSectors + "/" + sectorsTotal + FormatBytesPercentage((erasedSectors * sectorSize), driveSizeBytes);
             // When nothing was verified the field shows "-" rather than "0/N".
-            data.VerifiedSectors = verifiedSectors > 0 ? verifiedSectors + "/" + sectorsTotal + FormatBytesPercentage((verifiedSectors * sectorSize), driveSizeBytes) : "-";
+            data.VerifiedData = verifiedSectors > 0 ? verifiedSectors + "/" + sectorsTotal + FormatBytesPercentage((verifiedSectors * sectorSize), driveSizeBytes) : "-";
             data.Errors = errors.ToString();
             data.Find = "OK";
-            data.Start = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
+            data.ErasureStarted = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
             data.End = endTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
-            data.Duration = ((endTime - startTime).ToString(@"hh\:mm\:ss"));            
-            data.Status = aborted ? "Aborted" : "Completed";
+            data.ErasureTime = ((endTime - startTime).ToString(@"hh\:mm\:ss"));            
+            data.ErasureStatus = aborted ? "Aborted" : "Completed";
             return data;
         }
         /// <summary>
@@ -73,10 +71,10 @@ namespace DataWipe
 
             var data = new WipeReportData();
             // Populate details for file/folder wipe
-            data.DiskType = "-";
+            data.DiskModel = "-";
             GetPhysicalDiskInfoForDriveLetter(drive, out string model, out string serial, out string iface);
-            data.Serial = (!string.IsNullOrWhiteSpace(serial) && serial != "-") ? serial : GetVolumeSerialNumber(drive[0]);
-            data.Interface = (!string.IsNullOrWhiteSpace(iface) && iface != "-") ? iface : "Unknown";
+            data.DiskSerialNumber = (!string.IsNullOrWhiteSpace(serial) && serial != "-") ? serial : GetVolumeSerialNumber(drive[0]);
+            data.Transport = (!string.IsNullOrWhiteSpace(iface) && iface != "-") ? iface : "Unknown";
             // Drive-letter values are written first as fallbacks. If the first selected item has a
             // tag, its own disk details replace them, with "-" rather than the volume serial when
             // no serial is found. Only Serial and Interface are reset on an exception, so DiskType
@@ -89,28 +87,28 @@ namespace DataWipe
                     // returns only placeholders.
                     var tag = selectedFiles[0].Tag as Variables.FileOrFolderTag;
                     GetPhysicalDiskInfoForFileOrFolder(tag?.FullPath ?? "", out string model2, out string serial2, out string iface2);
-                    data.DiskType = (!string.IsNullOrWhiteSpace(model2) && model2 != "-") ? model2 : "-";
-                    data.Serial = (!string.IsNullOrWhiteSpace(serial2) && serial2 != "-") ? serial2 : "-";
-                    data.Interface = (!string.IsNullOrWhiteSpace(iface2) && iface2 != "-") ? iface2 : "Unknown";
+                    data.DiskModel = (!string.IsNullOrWhiteSpace(model2) && model2 != "-") ? model2 : "-";
+                    data.DiskSerialNumber = (!string.IsNullOrWhiteSpace(serial2) && serial2 != "-") ? serial2 : "-";
+                    data.Transport = (!string.IsNullOrWhiteSpace(iface2) && iface2 != "-") ? iface2 : "Unknown";
                 }
             }
             catch
             {
-                data.Serial = "-";
-                data.Interface = "Unknown";
+                data.DiskSerialNumber = "-";
+                data.Transport = "Unknown";
             }
             // File and folder wipes always assume 512-byte sectors.
             long sectorSize = 512;
             long sectorsTotal = (totalDataBytes + sectorSize - 1) / sectorSize;
-            data.Passes = Variables.passesforWipe.ToString();
-            data.ErasedFiles = erasedFiles + "/" + totalFiles + FormatBytesPercentage(dataProcessedBytes, totalDataBytes);
-            data.VerifiedFiles = verifiedFiles > 0 ? verifiedFiles + "/" + totalFiles + FormatBytesPercentage(dataProcessedBytes, totalDataBytes) : "-";
+            data.ErasurePasses = Variables.passesforWipe.ToString();
+            data.ErasedData = erasedFiles + "/" + totalFiles + FormatBytesPercentage(dataProcessedBytes, totalDataBytes);
+            data.VerifiedData = verifiedFiles > 0 ? verifiedFiles + "/" + totalFiles + FormatBytesPercentage(dataProcessedBytes, totalDataBytes) : "-";
             data.Errors = errors.ToString();
             data.Find = "OK";
-            data.Start = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
+            data.ErasureStarted = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
             data.End = endTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
-            data.Duration = ((endTime - startTime).ToString(@"hh\:mm\:ss"));
-            data.Status = aborted ? "Aborted" : "Completed";
+            data.ErasureTime = ((endTime - startTime).ToString(@"hh\:mm\:ss"));
+            data.ErasureStatus = aborted ? "Aborted" : "Completed";
             return data;
         }
         /// <summary>
@@ -171,26 +169,26 @@ namespace DataWipe
             data.DriveLetter = "Files/Folders";
             data.Volume = "-";
             data.Computer = "-";
-            data.Interface = "-";
+            data.Transport = "-";
             data.Connection = "-";
-            data.DriveSize = FormatBytes(totalBytes);
-            data.DriveBytes = totalBytes.ToString();
-            data.TotalSectors = "-";
+            data.Size = FormatBytes(totalBytes);
+            data.SizeBytes = totalBytes.ToString();
+            data.Sectors = "-";
             data.SectorSize = "-";
             data.Partitions = "-";
-            data.Method = WipeMethod;
-            data.Passes = Variables.passesforWipe.ToString();
+            data.ErasureMethod = iExportType;
+            data.ErasurePasses = Variables.passesforWipe.ToString();
             // This overload fills the erased and verified fields with formatted byte sizes, not
             // item counts.
-            data.ErasedFiles = FormatBytes(totalBytes);
-            data.VerifiedFiles = verifiedBytes > 0 ? FormatBytes(verifiedBytes) : "-";
-            data.Start = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
-            data.Duration = ((endTime - startTime).ToString(@"hh\:mm\:ss"));
+            data.ErasedData = FormatBytes(totalBytes);
+            data.VerifiedData = verifiedBytes > 0 ? FormatBytes(verifiedBytes) : "-";
+            data.ErasureStarted = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
+            data.ErasureTime = ((endTime - startTime).ToString(@"hh\:mm\:ss"));
             data.Errors = errors.ToString();
             data.Find = "N/A";
-            data.Standard = GetWipeStandard(data.Method);
-            data.FileCount = fileCount.ToString();
-            data.TotalData = FormatBytes(totalBytes);
+            data.ErasureStandard = GetErasureStandard(data.ErasureMethod);
+            data.FilesProcessed = fileCount.ToString();
+            data.DataProcessed = FormatBytes(totalBytes);
             return data;
         }
     }

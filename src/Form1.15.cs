@@ -47,7 +47,7 @@ namespace DataWipe
         #region tablestuff
         private void ShowWipeOptionsTab()
         {
-            this.SetupWipeOptions();
+            this.getdefaultwipeoption();
             // Removes the pages of either earlier step, tabPage2 or tabPage3, before wipeOptions
             // is added.
             this.tabControl.TabPages.Remove(this.tabPage2);
@@ -63,7 +63,7 @@ namespace DataWipe
             // Without activation, trial options apply whatever lic_type holds.
             if (!Variables.isActivated)
             {
-                this.ApplyTrialOptions();
+                this.Personal();
                 return;
             }
 
@@ -72,15 +72,15 @@ namespace DataWipe
             // separate ifs, not else-if.
             if (Variables.lic_type == Variables.lang["lic_pslpr"].ToString())
             {
-                this.ApplyPersonalOptions();
+                this.Personal();
             }
             if (Variables.lic_type == Variables.lang["lic_pslbs"].ToString())
             {
-                this.ApplyBusinessOptions();
+                this.EnterPrise();
             }
             if (Variables.lic_type == Variables.lang["lic_trial"].ToString())
             {
-                this.ApplyTrialOptions();
+                this.Personal();
             }
         }
 

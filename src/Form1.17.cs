@@ -7,6 +7,328 @@ namespace DataWipe
     {
         public partial class WipeReportData
         {
+            private string bb;
+
+            private string bc;
+
+            private string bd;
+
+            private string be;
+
+            private string bf;
+
+            private string bg;
+
+            private string bh;
+
+            private string bi;
+
+            private string bj;
+
+            private string bk;
+
+            private string bl;
+
+            private string bm;
+
+            private string bn;
+
+            private string bo;
+
+            private string bp;
+
+            private string bq;
+
+            private string br;
+
+            private string bs;
+
+            private string bt;
+
+            private string bu;
+
+            private string bv;
+
+            private string bw;
+
+            private string bx;
+
+            private string bz;
+
+            private string ca;
+
+            private string cb;
+
+            private string cc;
+
+            private string cd;
+
+            private string ce;
+
+            private string cf;
+
+            private string cg;
+
+            private string ch;
+
+            private string ci;
+
+            private string cj;
+
+            private string ck;
+
+            public string Availability
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bb;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bb = value;
+                }
+            }
+
+            public string License
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bc;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bc = value;
+                }
+            }
+
+            public string EvidenceType
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bd;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bd = value;
+                }
+            }
+
+            public string Notes
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return be;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    be = value;
+                }
+            }
+
+            public string HashAlgorithm
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bf;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bf = value;
+                }
+            }
+
+            public string Location
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bg;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bg = value;
+                }
+            }
+
+            public string DiskName
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bh;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bh = value;
+                }
+            }
+
+            public string SourcePath
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bi;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bi = value;
+                }
+            }
+
+            public string Comments
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bj;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bj = value;
+                }
+            }
+
+            public string Capacity
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bk;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bk = value;
+                }
+            }
+
+            public string Volume
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bl;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bl = value;
+                }
+            }
+
+            public string Find
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bm;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bm = value;
+                }
+            }
+
+            public string End
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bn;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bn = value;
+                }
+            }
+
+            public string Computer
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bo;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bo = value;
+                }
+            }
+
+            public string Connection
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bp;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bp = value;
+                }
+            }
+
+            public string Partitions
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bq;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bq = value;
+                }
+            }
+
+            public string DriveLetter
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return br;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    br = value;
+                }
+            }
+
+            public string WipeStartDate
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return bs;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                    bs = value;
+                }
+            }
+
             /// <summary>
             /// All report values, counts and durations included, are held as text. Nothing here
             /// parses, trims or validates them, so their format is whatever the writer supplied.

@@ -1,5 +1,3 @@
-using Aspose.Html.Converters;
-using Aspose.Html.Saving;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -8,7 +6,6 @@ using System.Management;
 using System.Security.Principal;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DataWipe.Properties;
 
 namespace DataWipe
 {
@@ -93,7 +90,7 @@ namespace DataWipe
                         // Index is -1 when the property is absent.
                         var item = new PhysicalDiskItem
                         {
-                            Index = m["Index"] != null
+                            DiskNumber = m["Index"] != null
                                 ? Convert.ToInt32(m["Index"])
                                 : -1,
 
@@ -101,8 +98,9 @@ namespace DataWipe
                             InterfaceType = m["InterfaceType"]?.ToString()?.Trim() ?? "Unknown",
                             MediaType = m["MediaType"]?.ToString()?.Trim() ?? "",
                             SerialNumber = m["SerialNumber"]?.ToString() ?? "",
-                            SizeBytes = sizeBytes,
-                            SizeText = FormatSize(sizeBytes)
+                            DeviceId = m["DeviceID"]?.ToString(),
+                            Size = sizeBytes,
+                            SizeText = FormatDiskSize(sizeBytes)
                         };
 
                         // A failure while walking one disk's partitions is swallowed so the disk
@@ -120,8 +118,8 @@ namespace DataWipe
 
                                     // A volume reached through more than one partition is listed
                                     // once.
-                                    if (!item.AssociatedVolumeNames.Contains(driveName))
-                                        item.AssociatedVolumeNames.Add(driveName);
+                                    if (!item.DriveLetters.Contains(driveName))
+                                        item.DriveLetters.Add(driveName);
 
                                     if (string.Equals(
                                         driveName,
@@ -130,8 +128,8 @@ namespace DataWipe
                                     {
                                         // The flag is only ever set, so a single matching volume
                                         // marks the whole disk.
-                                        item.TargetsWindowsSystemVolume = true;
-                                        item.WindowsSystemVolumeName = driveName;
+                                        item.ContainsWindows = true;
+                                        item.WindowsDrive = driveName;
                                     }
                                 }
                             }

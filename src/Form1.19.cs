@@ -27,7 +27,7 @@ namespace DataWipe
 
                 // Disk enumeration runs off the UI thread, and the list is filled after the await
                 // returns.
-                List<PhysicalDiskItem> sList = await Task.Run(() => getPhysicalDriveList(windowsDrive));
+                List<PhysicalDiskItem> sList = await Task.Run(() => GetPhysicalDisks(windowsDrive));
                 diskList.BeginUpdate();
                 try
                 {
@@ -78,7 +78,7 @@ namespace DataWipe
             string time = DateTime.Now.ToString();
             new Action(() =>
             {
-                handleFiles(time, -1);
+                updateFormatStatus(time, -1);
             }).Invoke();
         }
 
@@ -93,7 +93,7 @@ namespace DataWipe
         void handleFiles2(string text3, long fileSizeOnDisk) =>
             new Action(() =>
             {
-                handleFiles(text3, fileSizeOnDisk);
+                updateFormatStatus(text3, fileSizeOnDisk);
             }).Invoke();
     }
 }

@@ -54,63 +54,63 @@ namespace DataWipe
                         MessageBox.Show("Please select the disk to be wiped", productName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
                     }
-                    if (pickedDisk.IsSystemDisk)
+                    if (pickedDisk.ContainsWindows)
                     {
                         MessageBox.Show("Selected disk is operating system device - Can't be selected for Wiping.", productName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
                     }
 
-                    Invoke(new Action(ShowDiskWipeTab));
-                    ClearWipeMethods();
+                    Invoke(new Action(NextToWipeOptions));
+                    getdefaultwipeoption();
                     if (Variables.isActivated)
                     {
                         if (Variables.lic_type == "Personal")
-                            AddExtendedWipeMethods();
+                            Technical();
                         if (Variables.lic_type == "Business")
-                            AddAdvancedWipeMethods();
+                            EnterPrise();
                         if (Variables.lic_type == "Technician")
-                            AddStandardWipeMethods();
+                            Personal();
                     }
                     else
                     {
-                        AddStandardWipeMethods();
+                        Personal();
                     }
                 }
                 else if (drives.Checked)
                 {
-                    Invoke(new Action(ShowDriveWipeTab));
-                    ClearWipeMethods();
+                    Invoke(new Action(NextToWipeOptions));
+                    getdefaultwipeoption();
                     if (Variables.isActivated)
                     {
                         if (Variables.lic_type == "Personal")
-                            AddExtendedWipeMethods();
+                            Technical();
                         if (Variables.lic_type == "Business")
-                            AddAdvancedWipeMethods();
+                            EnterPrise();
                         if (Variables.lic_type == "Technician")
-                            AddStandardWipeMethods();
+                            Personal();
                     }
                     else
                     {
-                        AddStandardWipeMethods();
+                        Personal();
                     }
                 }
             }
 
             if (tabControl.SelectedTab == tabPage2)
             {
-                ClearWipeMethods();
+                getdefaultwipeoption();
                 if (Variables.isActivated)
                 {
                     if (Variables.lic_type == "Personal")
-                        AddExtendedWipeMethods();
+                        Technical();
                     if (Variables.lic_type == "Business")
-                        AddAdvancedWipeMethods();
+                        EnterPrise();
                     if (Variables.lic_type == "Technician")
-                        AddStandardWipeMethods();
+                        Personal();
                 }
                 else
                 {
-                    AddStandardWipeMethods();
+                    Personal();
                 }
                 checkedNodesBG.RunWorkerAsync();
             }
@@ -191,7 +191,7 @@ namespace DataWipe
                             MessageBox.Show("Please select the disk to be wiped", productName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return;
                         }
-                        if (pickedDisk.IsSystemDisk)
+                        if (pickedDisk.ContainsWindows)
                         {
                             MessageBox.Show("Selected disk is operating system device - Can't be selected for Wiping.", productName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return;
@@ -209,7 +209,7 @@ namespace DataWipe
                             return;
                     }
 
-                    Invoke(new Action(ShowWipingTab));
+                    Invoke(new Action(Wipenow));
 
                     if (filesFolders.Checked)
                     {
@@ -219,23 +219,23 @@ namespace DataWipe
                             wipestartdate = DateTime.Now;
                             string startDate = wipestartdate.ToString("yyyy-MM-dd");
                             wipeDateText = startDate;
-                            string methodName = GetWipeMethodName(iExportType);
+                            string methodName = GetExportTypeString(iExportType);
                             wipeMethod.Text = iExportType;
 
-                            LogMessage("==============================");
-                            LogMessage("------------------------------");
-                            LogMessage("Wipe started at... " + startDate);
-                            LogMessage("------------------------------");
-                            LogMessage("Files and folders wipe");
-                            LogMessage("Wipe Method... " + methodName);
-                            LogMessage("==============================");
+                            Log.WriteLog("==============================");
+                            Log.WriteLog("------------------------------");
+                            Log.WriteLog("Wipe started at... " + startDate);
+                            Log.WriteLog("------------------------------");
+                            Log.WriteLog("Files and folders wipe");
+                            Log.WriteLog("Wipe Method... " + methodName);
+                            Log.WriteLog("==============================");
 
-                            fileWipe.CustomData = dataText.Text;
+                            fileWipe.WipeString = dataText.Text;
                         }
                         catch (Exception ex)
                         {
                             var exceptionString = ExceptionLog("Wipe", ex);
-                            LogError("Exception starting wipe... " + exceptionString + ".");
+                            Log.WriteErrorLog("Exception starting wipe... " + exceptionString + ".");
                         }
                         wiping.RunWorkerAsync();
                     }
@@ -247,26 +247,26 @@ namespace DataWipe
                             wipestartdate = DateTime.Now;
                             string startDate = wipestartdate.ToString("yyyy-MM-dd");
                             wipeDateText = startDate;
-                            string methodName = GetWipeMethodName(iExportType);
-                            Variables.passesforWipe = passesforWipeset(fileWipe.WipeMode);
+                            string methodName = GetExportTypeString(iExportType);
+                            Variables.passesforWipe = GetWipePassCount(fileWipe.WipeMethod);
                             wipeMethod.Text = iExportType;
 
-                            LogMessage("==============================");
-                            LogMessage("------------------------------");
-                            LogMessage("Wipe started at... " + DateTime.Now.ToString());
-                            LogMessage("------------------------------");
-                            LogMessage("Drive wipe");
-                            LogMessage("Wipe Method... " + methodName);
-                            LogMessage("==============================");
+                            Log.WriteLog("==============================");
+                            Log.WriteLog("------------------------------");
+                            Log.WriteLog("Wipe started at... " + DateTime.Now.ToString());
+                            Log.WriteLog("------------------------------");
+                            Log.WriteLog("Drive wipe");
+                            Log.WriteLog("Wipe Method... " + methodName);
+                            Log.WriteLog("==============================");
 
-                            fileWipe.CustomData = dataText.Text;
+                            fileWipe.WipeString = dataText.Text;
                         }
                         catch (Exception ex)
                         {
                             var exceptionString = ExceptionLog("Wipe", ex);
-                            LogError("Exception starting wipe... " + exceptionString + ".");
+                            Log.WriteErrorLog("Exception starting wipe... " + exceptionString + ".");
                         }
-                        Invoke(new Action(PrepareDriveWiping));
+                        Invoke(new Action(ShowCancelState));
                         drivewiping.RunWorkerAsync();
                     }
                     else
@@ -279,7 +279,7 @@ namespace DataWipe
                                 MessageBox.Show("Please select the disk to be wiped", productName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 return;
                             }
-                            if (selectedPhysicalDisk.IsSystemDisk)
+                            if (selectedPhysicalDisk.ContainsWindows)
                             {
                                 MessageBox.Show("Selected disk is operating system device - Can't be selected for Wiping.", productName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 return;
@@ -289,25 +289,25 @@ namespace DataWipe
                             wipestartdate = DateTime.Now;
                             wipeDateText = wipestartdate.ToString("yyyy-MM-dd");
                             fileWipe = new FileWipe();
-                            string methodName = GetWipeMethodName(iExportType);
+                            string methodName = GetExportTypeString(iExportType);
                             wipeMethod.Text = iExportType;
-                            Variables.passesforWipe = passesforWipeset(fileWipe.WipeMode);
+                            Variables.passesforWipe = GetWipePassCount(fileWipe.WipeMethod);
 
-                            LogMessage("==============================");
-                            LogMessage("------------------------------");
-                            LogMessage("Wipe started at... " + wipestartdate.ToString());
-                            LogMessage("------------------------------");
-                            LogMessage("Selected disk details");
-                            LogMessage("Disk Index... " + selectedPhysicalDisk.Index.ToString());
-                            LogMessage("Serial No... " + selectedPhysicalDisk.SerialNo);
-                            LogMessage("Model... " + selectedPhysicalDisk.Model);
-                            LogMessage("Physical Type... " + selectedPhysicalDisk.Type);
-                            LogMessage("Device... " + selectedPhysicalDisk.DeviceId);
-                            LogMessage("Wipe Method... " + methodName);
-                            LogMessage("Passes... " + Variables.passesforWipe.ToString());
-                            if (selectedPhysicalDisk.Partitions != null && selectedPhysicalDisk.Partitions.Count() > 0)
+                            Log.WriteLog("==============================");
+                            Log.WriteLog("------------------------------");
+                            Log.WriteLog("Wipe started at... " + wipestartdate.ToString());
+                            Log.WriteLog("------------------------------");
+                            Log.WriteLog("Selected disk details");
+                            Log.WriteLog("Disk Index... " + selectedPhysicalDisk.DiskNumber.ToString());
+                            Log.WriteLog("Serial No... " + selectedPhysicalDisk.SerialNumber);
+                            Log.WriteLog("Model... " + selectedPhysicalDisk.Model);
+                            Log.WriteLog("Physical Type... " + selectedPhysicalDisk.MediaType);
+                            Log.WriteLog("Device... " + selectedPhysicalDisk.DeviceId);
+                            Log.WriteLog("Wipe Method... " + methodName);
+                            Log.WriteLog("Passes... " + Variables.passesforWipe.ToString());
+                            if (selectedPhysicalDisk.DriveLetters != null && selectedPhysicalDisk.DriveLetters.Count() > 0)
                             {
-                                LogMessage("Partitions... " + string.Join(", ", selectedPhysicalDisk.Partitions));
+                                Log.WriteLog("Partitions... " + string.Join(", ", selectedPhysicalDisk.DriveLetters));
                             }
 
                             progressBar.Value = 0;
@@ -327,7 +327,7 @@ namespace DataWipe
                         }
                         catch (Exception ex)
                         {
-                            LogError(ex.ToString() + " Exception starting disk wipe.");
+                            Log.WriteErrorLog(ex.ToString() + " Exception starting disk wipe.");
                             MessageBox.Show(ex.Message, productName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                     }

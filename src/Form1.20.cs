@@ -12,7 +12,6 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using Aspose.Html;
 using Aspose.Html.Rendering;
-using BetterFolderBrowserNS;
 
 public partial class Form1 : Form {
 	private delegate void c650a6cf31b52229cd5cdca4575083f04();

@@ -47,7 +47,7 @@ namespace DataWipe
                 }
 
                 //the wipe file is created in the root of the drive under a random name
-                string randomName = RandomString(8);
+                string randomName = RandomDrives(8);
                 // All backslashes are removed before one is added, so "D:\" becomes "D:\" followed
                 // by the random name.
                 sCurrentFile = drivePath.Replace(@"\", "") + @"\" + randomName;
@@ -65,8 +65,8 @@ namespace DataWipe
                     BeginInvoke(new Action(
                     () =>
                     {
-                        this.current_file_show_time_Label.Text = elapsedTime;
-                        this.totalBytesEdit.Text = SuUtil.FormatByteSize(fileSizeOnDisk);
+                        this.timeElapsedEdit.Text = elapsedTime;
+                        this.totalBytesEdit.Text = FormatBytes(fileSizeOnDisk);
                     }));
 
                     //wohoooooo reaching the actual wiping code (finally)
@@ -83,7 +83,7 @@ namespace DataWipe
 
                             // A nonzero result counts one error and ends the loop. The stream is
                             // passed by ref, so WriteChunk can replace the one closed below.
-                            if (fileWipe.WriteChunk(ref putFile) != 0)
+                            if (fileWipe.WipeStream(ref putFile) != 0)
                             {
                                 On = GetFileSizeOnDisk(sCurrentFile);
                                 driveWipeErrors++;
@@ -106,8 +106,8 @@ namespace DataWipe
                                 BeginInvoke(new Action(
                                 () =>
                                 {
-                                    this.current_file_show_time_Label.Text = elapsedTime;
-                                    this.totalBytesEdit.Text = SuUtil.FormatByteSize(fileSizeOnDisk);
+                                    this.timeElapsedEdit.Text = elapsedTime;
+                                    this.totalBytesEdit.Text = FormatBytes(fileSizeOnDisk);
                                 }));
                             }
                             else
@@ -152,7 +152,7 @@ namespace DataWipe
                     catch (Exception ex)
                     {
                         driveWipeErrors++;
-                        SuLog.Debug("File creation failed " + ex.ToString());
+                        Log.WriteLog("File creation failed " + ex.ToString());
                     }
 
                     try
@@ -166,13 +166,13 @@ namespace DataWipe
                     try
                     {
                         string summary = "Free space wiped on drive " + (drive + @"\");
-                        SuLog.Debug(summary);
+                        Log.WriteLog(summary);
                         summary = "Time taken: " + elapsedTime;
-                        SuLog.Debug(summary);
+                        Log.WriteLog(summary);
                         //convert the bytes to human readable formats (GB,MB)
-                        string tTotal = SuUtil.FormatByteSize(fileSizeOnDisk);
+                        string tTotal = FormatBytes(fileSizeOnDisk);
                         summary = "Data written: " + tTotal;
-                        SuLog.Debug(summary);
+                        Log.WriteLog(summary);
                     }
                     catch
                     { }
@@ -183,7 +183,7 @@ namespace DataWipe
             }
             catch (Exception ex)
             {
-                SuLog.Debug(ex.ToString());
+                Log.WriteLog(ex.ToString());
             }
         }
 
@@ -249,7 +249,7 @@ namespace DataWipe
             }
             catch (Exception ex)
             {
-                SuLog.Debug(ex.ToString());
+                Log.WriteLog(ex.ToString());
             }
         }
 
@@ -266,7 +266,7 @@ namespace DataWipe
                 this.totalFilesEdit.Text = this.fileCount.ToString();
                 this.totalBytes.Visible = true;
                 this.totalBytesEdit.Visible = true;
-                string toScreen = SuUtil.FormatByteSize(this.totalByteSize);
+                string toScreen = FormatBytes(this.totalByteSize);
                 this.totalBytesEdit.Text = toScreen;
                 selectedDriveEdit.Visible = false;
                 selectedDriveLabel.Visible = false;

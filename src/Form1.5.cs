@@ -40,12 +40,12 @@ namespace DataWipe
                 // Without a selected disk the drive text keeps its previous value.
                 if (selectedPhysicalDisk != null)
                 {
-                    selectedDriveEdit.Text = "10250" + selectedPhysicalDisk.Index + "10264" + selectedPhysicalDisk.Model;
+                    selectedDriveEdit.Text = "10250" + selectedPhysicalDisk.DiskNumber + "10264" + selectedPhysicalDisk.Model;
                 }
                 convertingText.Text = "2262" + currentPass + "10274" + totalPasses + "10264" + passName + "10264" + passPercent + "10286";
 
-                string wrote = bytesWritten.ToB();
-                string dataType = totalbytes.ToB();
+                string wrote = FormatBytes(bytesWritten);
+                string dataType = FormatBytes(totalbytes);
                 spaceWipedEdit.Text = wrote + "10292" + dataType;
                 // ProgressBar.Value throws ArgumentOutOfRangeException outside Minimum..Maximum,
                 // so overallPercent is clamped first; with Maximum 100, a value of 105 shows as
@@ -75,7 +75,7 @@ namespace DataWipe
                     totalBytesEdit.Visible = false;
                     convertingText.Visible = true;
 
-                    string s = size.ToB();
+                    string s = FormatBytes(size);
                     var dataType = "";
                     if (totalFormat)
                     {
@@ -107,8 +107,8 @@ namespace DataWipe
                 {
                     spaceWipedLabel.Visible = true;
                     spaceWipedEdit.Visible = true;
-                    string e = spaceToWipe.ToB();
-                    string wrote = size.ToB() + "10472" + e;
+                    string e = FormatBytes(spaceToWipe);
+                    string wrote = FormatBytes(size) + "10472" + e;
                     spaceWipedEdit.Text = wrote;
                 }
             }
@@ -123,7 +123,7 @@ namespace DataWipe
             // Each of the v characters is drawn independently from chars, so repeats can occur; v
             // = 0 gives an empty string and a negative v throws.
             return new string(Enumerable.Repeat(chars, v)
-              .Select(s => s[random.Next(s.Length)]).ToArray());
+              .Select(s => s[randomString.Next(s.Length)]).ToArray());
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void TreebgWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -136,7 +136,7 @@ namespace DataWipe
         {
             // FillTree runs on the worker thread, so every control change goes through Invoke.
             // Invoke waits for the delegate, so treeNode is read only after Add1 has run.
-            this.Invoke(new Action(BeginTreeFill));
+            this.Invoke(new Action(ShowTreeViewWorker));
             string[] files = null;
             if (!selectingFiles)
             {
@@ -149,8 +149,8 @@ namespace DataWipe
                     treeView1.Invoke(new Add(Add1), folderNode, srcFolder + "10564" + files.Length + "254", 1, 1);
                     folderNode = treeNode;
                     folderNode.Name = srcFolder;
-                    FillDirectory(srcFolder, folderNode);
-                    this.Invoke(new Action(EndFolderTreeFill));
+                    gettreeData(srcFolder, folderNode);
+                    this.Invoke(new Action(HideTreeViewWorker));
                 }
                 catch { }
                 // Folder mode always stops here; on an exception EndFolderTreeFill is not reached.
@@ -163,7 +163,7 @@ namespace DataWipe
             // Only the first path is checked for a backslash.
             if (files[0].LastIndexOf('\\') == -1)
             {
-                this.Invoke(new Action(EndTreeFill));
+                this.Invoke(new Action(TreeViewLoaded));
                 return;
             }
 
@@ -189,7 +189,7 @@ namespace DataWipe
                 treeView1.Invoke(new Add(Add1), parent, node, 2, 2);
                 treeNode.Name = fileName;
             }
-            this.Invoke(new Action(EndTreeFill));
+            this.Invoke(new Action(TreeViewLoaded));
         }
     }
 }

@@ -2,9 +2,6 @@ using System;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Aspose;
-using Aspose.Html.Converters;
-using Aspose.Html.Net;
 using System.IO;
 using System.Management;       //WMI usage 
 using System.Timers;
@@ -36,7 +33,7 @@ namespace DataWipe
                         treeNode = null;
                         Action dm = () =>
                         {
-                            SetStatusBarText(dir);
+                            handleDirectory(dir);
                         };
 
                         // Asynchronous status update; dir is a per-iteration local, so each

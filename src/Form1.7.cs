@@ -50,7 +50,7 @@ namespace DataWipe
                             }
                         }
                         // Runs for every child, whether it is checked or not.
-                        this.checkChildNodes(childNode);
+                        this.getcheckedNodes(childNode);
                     }
                 }
             }
@@ -59,7 +59,7 @@ namespace DataWipe
             {
                 // Invoke runs showSelectedFiles on the UI thread and waits for it to finish before
                 // this worker returns.
-                this.Invoke(new Action(this.showSelectedFiles));
+                this.Invoke(new Action(this.ShowWipeOptionsTab));
                 return;
             }
             // Reached only when nothing at all was collected.

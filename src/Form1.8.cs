@@ -1,7 +1,3 @@
-using Aspose.HTML;
-using BetterFolderBrowserNS;
-using DataWipe.CustomControls;
-using DataWipe.Wiper;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,13 +9,6 @@ namespace DataWipe
     public partial class Form1 : Form
     {
         public static List<TreeNode> selectedFiles = new List<TreeNode>();
-        bool selectingFiles;
-        private Label totalFiles;
-        private Panel lowPanel;
-        private Label mediumLabel;
-        private Label highLabel;
-        private Panel highPanel;
-        private Panel mediumPanel;
 
         /// <summary>
         /// Walks every descendant and appends matches to the shared static list without clearing

@@ -1,4 +1,3 @@
-using BetterFolderBrowserNS;
 using Microsoft.Win32;
 using System;
 using System.ComponentModel;
@@ -99,13 +98,13 @@ namespace DataWipe
                             continue;
                         }
                     }
-                    Log("Удаление файла: " + item.Tag.ToString());
+                    Log.WriteLog("Удаление файла: " + item.Tag.ToString());
                     bool wipe = true;
-                    if (useFilters == true)
+                    if (useFilters.Checked == true)
                     {
                         try
                         {
-                            wipe = IsPathAllowed(item.Tag.ToString());
+                            wipe = filterCheck(item.Tag.ToString());
                         }
                         catch
                         {
@@ -119,24 +118,24 @@ namespace DataWipe
                         continue;
                     }
                     FileWipe.EWipeResult result = fileWipe.Wipe(item.Tag.ToString());
-                    if (result == FileWipe.EWipeResult.success)
+                    if (result == FileWipe.EWipeResult.Success)
                     {
                         fileCount++;
                         // DoWork runs off the UI thread, so controls are only changed through
                         // Invoke.
-                        Invoke(new Action(() => lblInfo1.Text = item.Text));
-                        Log("Файл удалён.");
+                        Invoke(new Action(() => currentFileEditLabel.Text = item.Text));
+                        Log.WriteLog("Файл удалён.");
                         // This adds the size read before the wipe, because the path is gone once
                         // the wipe succeeds.
                         totalByteSize += fileInfo;
-                        Invoke(new Action(() => pbFileProgress.Value = 0));
+                        Invoke(new Action(() => progressBar.Value = 0));
                     }
                     else
                     {
                         failedCount++;
-                        Log("Ошибка!");
-                        Log("Не удалось удалить файл.");
-                        LogLine("Результат: " + result.ToString());
+                        Log.WriteLog("Ошибка!");
+                        Log.WriteLog("Не удалось удалить файл.");
+                        Log.WriteLog("Результат: " + result.ToString());
                     }
                     // Skips the folder branch so a file node is never handled twice.
                     continue;
@@ -174,13 +173,13 @@ namespace DataWipe
                                 continue;
                             }
                         }
-                        Log("Удаление файла: " + file);
+                        Log.WriteLog("Удаление файла: " + file);
                         bool wipe = true;
-                        if (useFilters == true)
+                        if (useFilters.Checked == true)
                         {
                             try
                             {
-                                wipe = IsPathAllowed(file);
+                                wipe = filterCheck(file);
                             }
                             catch
                             {
@@ -192,25 +191,25 @@ namespace DataWipe
                             continue;
                         }
                         FileWipe.EWipeResult result = fileWipe.Wipe(file);
-                        if (result == FileWipe.EWipeResult.success)
+                        if (result == FileWipe.EWipeResult.Success)
                         {
                             fileCount++;
                             wipedInFolder++;
-                            Invoke(new Action(() => lblInfo1.Text = item.Text));
-                            Log("Файл удалён.");
+                            Invoke(new Action(() => currentFileEditLabel.Text = item.Text));
+                            Log.WriteLog("Файл удалён.");
                             totalByteSize += fileInfo;
-                            Invoke(new Action(() => pbFileProgress.Value = 0));
+                            Invoke(new Action(() => progressBar.Value = 0));
                         }
                         else
                         {
                             failedCount++;
-                            Log("Ошибка!");
-                            Log("Не удалось удалить файл.");
-                            LogLine("Результат: " + result.ToString());
+                            Log.WriteLog("Ошибка!");
+                            Log.WriteLog("Не удалось удалить файл.");
+                            Log.WriteLog("Результат: " + result.ToString());
                         }
                     }
-                    Log("Папка обработана: " + item.Tag.ToString());
-                    Log("Удалено файлов: " + wipedInFolder.ToString() + " из " + filesInFolder.Length.ToString());
+                    Log.WriteLog("Папка обработана: " + item.Tag.ToString());
+                    Log.WriteLog("Удалено файлов: " + wipedInFolder.ToString() + " из " + filesInFolder.Length.ToString());
                 }
             }
 
@@ -220,9 +219,9 @@ namespace DataWipe
             {
                 try
                 {
-                    if (IsFolder(selectedFiles[nodeIndex].Tag.ToString(), false))
+                    if (checkDirFiles(selectedFiles[nodeIndex].Tag.ToString(), false))
                     {
-                        fileWipe.WipeFolder(selectedFiles[nodeIndex].Tag.ToString(), fileWipe.WipeMethod);
+                        fileWipe.RemoveDirectory(selectedFiles[nodeIndex].Tag.ToString(), fileWipe.WipeMethod);
                     }
                 }
                 catch
@@ -231,19 +230,19 @@ namespace DataWipe
             }
 
             DateTime wipeEndDate = DateTime.Now;
-            WipeReportData report = new WipeReportData(this, totalByteSize, fileCount, plannedCount, byteSize, fileCount, failedCount, wipestartdate, wipeEndDate, stopFlag);
+            WipeReportData report = BuildFilesFoldersReport(totalByteSize, fileCount, plannedCount, byteSize, fileCount, failedCount, wipestartdate, wipeEndDate, stopFlag);
             LogReport(report);
             string message = string.Empty;
             if (stopFlag == true)
             {
-                Log("Удаление остановлено пользователем.");
-                Log("----------------------------------------");
+                Log.WriteLog("Удаление остановлено пользователем.");
+                Log.WriteLog("----------------------------------------");
                 message = "Удаление остановлено пользователем.";
             }
             else
             {
-                Log("Удаление завершено.");
-                Log("----------------------------------------");
+                Log.WriteLog("Удаление завершено.");
+                Log.WriteLog("----------------------------------------");
                 message = "Удаление завершено.";
             }
 
@@ -280,7 +279,7 @@ namespace DataWipe
             {
             }
 
-            Invoke(new Action(() => стартToolStripMenuItem.Enabled = true));
+            Invoke(new Action(() => nextbutton.Enabled = true));
             MessageBox.Show(message, productName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             if (Variables.isActivated == false)
             {

@@ -21,6 +21,16 @@ namespace DataWipe
 {
     public partial class Form1 : Form
     {
+        public Form1()
+        {
+            InitializeComponent();
+            listString = new List<string>();
+            UserExtList = new List<string>();
+            productName = "DataWipe";
+            iExportType = string.Empty;
+            UnlockLicense();
+        }
+
         /// <summary>
         /// Returns the low 32 bits of the file's size on disk and puts the high 32 bits in
         /// lpFileSizeHigh, so the full size is (high &lt;&lt; 32) | low; for example, high 1 and
@@ -60,7 +70,7 @@ namespace DataWipe
             catch (Exception ex)
             {
                 string text2 = string.Format("UnlockLicense: {0}", ex);
-                ErrorLogger.Call(string.Concat("User Features | ", text2, " | UlicenceEr"));
+                Log.WriteErrorLog(string.Concat("User Features | ", text2, " | UlicenceEr"));
             }
         }
 
@@ -70,7 +80,7 @@ namespace DataWipe
         /// </summary>
         private async void Form1_Load(object sender, EventArgs e)
         {
-            await this.LoadLogicalDrives();
+            await this.RefreshDriveListAsync();
         }
 
         /// <summary>
@@ -182,8 +192,6 @@ namespace DataWipe
         private List<string> listString;
 
         private static Func<string, char> nameFunction;
-
-        public static List<TreeNode> selectedFiles;
 
         private int tabindex;
 

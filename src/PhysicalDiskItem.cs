@@ -20,6 +20,8 @@ namespace DataWipe
 
         private string interfaceType;
 
+        private string mediaType;
+
         private ulong size;
 
         private string sizeText;
@@ -105,6 +107,20 @@ namespace DataWipe
             set
             {
                 interfaceType = value;
+            }
+        }
+
+        public string MediaType
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return mediaType;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                mediaType = value;
             }
         }
 

@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace DataWipe
+{
+    internal static class Program
+    {
+        [STAThread]
+        private static void Main()
+        {
+            // Every settings job opens this key and does nothing without it.
+            Registry.ClassesRoot.CreateSubKey(Variables.regcode)?.Close();
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Form1());
+        }
+    }
+}
