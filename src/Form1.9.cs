@@ -221,7 +221,7 @@ namespace DataWipe
                 {
                     if (checkDirFiles(selectedFiles[nodeIndex].Tag.ToString(), false))
                     {
-                        fileWipe.RemoveDirectory(selectedFiles[nodeIndex].Tag.ToString(), fileWipe.WipeMethod);
+                        fileWipe.RemoveDirectory(selectedFiles[nodeIndex].Tag.ToString(), fileWipe.WipeAction);
                     }
                 }
                 catch
