@@ -11,7 +11,7 @@ namespace DataWipe
 {
     public partial class Form1 : Form
     {
-        private async Task RefreshDriveListAsync()
+        internal async Task RefreshDriveListAsync()
         {
             // Enumeration runs on a pool thread; the code after the await touches driveList, so it
             // relies on the captured WinForms context to resume on the UI thread.

@@ -10,7 +10,7 @@ namespace DataWipe
 {
     public partial class Form1 : Form
     {
-        private async Task loadReloadDiskList()
+        internal async Task loadReloadDiskList()
         {
             try
             {

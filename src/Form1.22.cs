@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -89,6 +90,63 @@ namespace DataWipe
         private void Report(string label, string value)
         {
             File.AppendAllText(reportPath, "<tr><td>" + WebUtility.HtmlEncode(label) + "</td><td>" + WebUtility.HtmlEncode(value) + "</td></tr>\n");
+        }
+
+        private void wiping_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            wipeFinished();
+        }
+
+        private void drivewiping_DoWork(object sender, DoWorkEventArgs e)
+        {
+            FileWipe.DriveWiping = true;
+            StartDriveWiping();
+        }
+
+        private void drivewiping_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            FileWipe.DriveWiping = false;
+            LogReport(BuildLogicalDriveReport(totalByteSize, driveSectorSize, driveErasedSectors, 0, driveWipeErrors, wipestartdate, DateTime.Now, stopFlag));
+            exitWipe();
+        }
+
+        /// <summary>
+        /// Overwrites the selected disk's device with the chosen method, without the rename and
+        /// delete actions; l reports each progress event and asks whether to stop.
+        /// </summary>
+        private void physicalDiskWiping_DoWork(object sender, DoWorkEventArgs e)
+        {
+            l tracker = new l { worker = physicalDiskWiping, dw = this };
+            FileWipe.WipeProgressEventHandler onProgress = (s, p) =>
+            {
+                if (tracker.dy())
+                {
+                    fileWipe.Abort();
+                }
+                tracker.dx((int)p.CurrentStep, (int)p.MaxSteps, iExportType, p.Position, fileWipe.FileSize);
+            };
+            fileWipe.WipeAction = FileWipe.EWipeAction.None;
+            fileWipe.OnWipeProgress += onProgress;
+            FileWipe.EWipeResult result = fileWipe.Wipe(selectedPhysicalDisk.DeviceId);
+            fileWipe.OnWipeProgress -= onProgress;
+            e.Result = new object[] { tracker, result };
+        }
+
+        private void physicalDiskWiping_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            PhysicalDiskProgress p = (PhysicalDiskProgress)e.UserState;
+            updatePhysicalDiskWipeStatus(p.CurrentPass, p.TotalPasses, p.PassName, p.PassPercent, p.OverallPercent, p.BytesWritten, p.TotalBytes);
+        }
+
+        private void physicalDiskWiping_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            l tracker = (l)((object[])e.Result)[0];
+            FileWipe.EWipeResult result = (FileWipe.EWipeResult)((object[])e.Result)[1];
+            long size = (long)selectedPhysicalDisk.Size;
+            long written = result == FileWipe.EWipeResult.Success ? size : tracker.lastWrittenBytes;
+            LogReport(BuildPhysicalDiskReport(size, 512, (written + 511) / 512, 0,
+                result == FileWipe.EWipeResult.Success || result == FileWipe.EWipeResult.Aborted ? 0 : 1, "", wipestartdate, DateTime.Now, result != FileWipe.EWipeResult.Success));
+            tracker.dz();
         }
     }
 }

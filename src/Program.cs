@@ -12,7 +12,6 @@ namespace DataWipe
             // Every settings job opens this key and does nothing without it.
             Registry.ClassesRoot.CreateSubKey(Variables.regcode)?.Close();
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Form1());
         }
     }
