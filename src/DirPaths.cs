@@ -6,8 +6,9 @@ namespace DataWipe
     public static class DirPaths
     {
         /// <summary>
-        /// The folder the wipe reports are written to.
+        /// The folder the wipe reports are written to. Its name is lowercase because the PDF's path
+        /// is the report's path lowercased, which on a case-sensitive file system must still name it.
         /// </summary>
-        public static string Combine => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Reports");
+        public static string Combine => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "reports");
     }
 }

@@ -94,6 +94,7 @@ namespace DataWipe
                         Personal();
                     }
                 }
+                return;
             }
 
             if (tabControl.SelectedTab == tabPage2)
@@ -113,6 +114,7 @@ namespace DataWipe
                     Personal();
                 }
                 checkedNodesBG.RunWorkerAsync();
+                return;
             }
 
             if (tabControl.SelectedTab == wipeOptions)
@@ -216,6 +218,7 @@ namespace DataWipe
                         try
                         {
                             fileWipe = new FileWipe();
+                            drive = Path.GetPathRoot(sourcetxtBox.Text);
                             wipestartdate = DateTime.Now;
                             string startDate = wipestartdate.ToString("yyyy-MM-dd");
                             wipeDateText = startDate;
@@ -332,6 +335,7 @@ namespace DataWipe
                         }
                     }
                 }
+                return;
             }
 
             if (tabControl.SelectedTab != tabPage3)

@@ -81,7 +81,7 @@ namespace DataWipe
         private void LogReport(WipeReportData report)
         {
             Directory.CreateDirectory(DirPaths.Combine);
-            reportPath = Path.Combine(DirPaths.Combine, "Report " + wipestartdate.ToString("yyyy-MM-dd HH-mm-ss") + ".html");
+            reportPath = Path.Combine(DirPaths.Combine, "report " + wipestartdate.ToString("yyyy-MM-dd HH-mm-ss") + ".html");
             File.WriteAllText(reportPath, "<html><head><meta charset=\"utf-8\"><title>" + productName + "</title></head><body><h1>Data erasure report</h1><table>\n");
             GenerateWipeReport(report);
             File.AppendAllText(reportPath, "</table></body></html>\n");

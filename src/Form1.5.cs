@@ -160,8 +160,8 @@ namespace DataWipe
             files = openfile.FileNames;
             // An empty selection returns without calling EndTreeFill.
             if (files.Length == 0) return;
-            // Only the first path is checked for a backslash.
-            if (files[0].LastIndexOf('\\') == -1)
+            // Only the first path is checked for a separator.
+            if (files[0].LastIndexOf(Path.DirectorySeparatorChar) == -1)
             {
                 this.Invoke(new Action(TreeViewLoaded));
                 return;
@@ -178,16 +178,16 @@ namespace DataWipe
             {
                 string fileName = files[i];
                 string node = string.Empty;
-                int index = fileName.LastIndexOf('\\');
+                int index = fileName.LastIndexOf(Path.DirectorySeparatorChar);
                 if (index != -1)
                 {
 
-                    // The node text is the part after the last backslash ("C:\a\b.txt" gives
-                    // "b.txt"), while Name below keeps the full path.
+                    // The node text is the part after the last separator ("C:\a\b.txt" gives
+                    // "b.txt"), while Tag below keeps the full path for the collectors.
                     node = fileName.Substring(index + 1);
                 }
                 treeView1.Invoke(new Add(Add1), parent, node, 2, 2);
-                treeNode.Name = fileName;
+                treeNode.Tag = fileName;
             }
             this.Invoke(new Action(TreeViewLoaded));
         }

@@ -203,8 +203,8 @@ namespace DataWipe
                 if (folders.Length > 0)
                 {
                     // The folder of the first selected file fills the source box; with no
-                    // backslash nothing changes.
-                    int length = folders[0].LastIndexOf("\\");
+                    // separator nothing changes.
+                    int length = folders[0].LastIndexOf(Path.DirectorySeparatorChar);
                     if (length == -1)
                     {
                         return;

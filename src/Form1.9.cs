@@ -12,7 +12,7 @@ namespace DataWipe
         /// <summary>
         /// Runs on the worker thread. The first pass only counts files and bytes for the report,
         /// the second wipes, then selected folders are removed, and the HTML report is rendered to
-        /// PDF. Nodes with state image 2 are single files and state image 1 are folders.
+        /// PDF. Nodes with image index 2 are single files and image index 1 are folders.
         /// </summary>
         private void wiping_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -28,14 +28,14 @@ namespace DataWipe
             {
                 try
                 {
-                    if (item.StateImageIndex == 2)
+                    if (item.ImageIndex == 2)
                     {
                         FileInfo fi = new FileInfo(item.Tag.ToString());
                         plannedCount++;
                         byteSize += fi.Length;
                         continue;
                     }
-                    if (item.StateImageIndex == 1)
+                    if (item.ImageIndex == 1)
                     {
                         // Only the folder's top-level files are counted, matching the
                         // top-level-only wipe below.
@@ -66,7 +66,7 @@ namespace DataWipe
 
             foreach (TreeNode item in selectedFiles)
             {
-                if (item.StateImageIndex == 2)
+                if (item.ImageIndex == 2)
                 {
                     long fileInfo = 0;
                     totalCount = selectedFiles.Count;
@@ -140,7 +140,7 @@ namespace DataWipe
                     // Skips the folder branch so a file node is never handled twice.
                     continue;
                 }
-                if (item.StateImageIndex == 1)
+                if (item.ImageIndex == 1)
                 {
                     int wipedInFolder = 0;
                     string[] filesInFolder = Directory.GetFiles(item.Tag.ToString(), "*", SearchOption.TopDirectoryOnly);

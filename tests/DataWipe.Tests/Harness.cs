@@ -68,7 +68,8 @@ namespace DataWipe.Tests
         {
             foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
             {
-                string text = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text).Concat(new[] { box.Text }));
+                // Mono's message box draws its text itself: it is read from the box's string fields.
+                string text = string.Join(" ", box.GetType().GetFields(Any).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
                 if (!box.Visible || box.Tag != null)
                 {
                     continue;
