@@ -86,9 +86,9 @@ namespace DataWipe
                     this.radioButton1.Checked = true;
                     return;
                 }
-                // Matching is exact and case-sensitive after trimming, so unrecognised text leaves
-                // the current selection unchanged.
-                a = value.ToString().Trim();
+                // checkBox1_CheckedChanged stores radioButtonN as the number N, which names
+                // "OptionN" here; anything else leaves the current selection unchanged.
+                a = "Option" + value.ToString().Trim();
                 if (a == "Option1")
                 {
                     this.radioButton1.Checked = true;

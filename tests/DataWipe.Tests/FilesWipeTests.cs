@@ -42,8 +42,18 @@ namespace DataWipe.Tests
 
         internal static void WipeWith(Form1 form, string radio)
         {
+            StartWipe(form, radio);
+            Finish(form);
+        }
+
+        internal static void StartWipe(Form1 form, string radio)
+        {
             Harness.Get<RadioButton>(form, radio).Checked = true;
             Harness.Click(form, "nextbutton_Click");
+        }
+
+        internal static void Finish(Form1 form)
+        {
             Harness.Pump(() => !Harness.Get<BackgroundWorker>(form, "wiping").IsBusy && Harness.Get<Button>(form, "nextbutton").Text == Variables.lang["lic_wipe"]);
         }
 

@@ -58,6 +58,10 @@ namespace DataWipe.Tests
                 answerer.Tick += (s, e) => AnswerOpenBoxes();
                 answerer.Start();
             }
+            // Each form stands for a new run of the program: the static selection starts empty.
+            Form1.selectedFiles.Clear();
+            // The program's start creates its registry key.
+            Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(Variables.regcode).Close();
             Form1 form = new Form1();
             form.Show();
             Pump(() => true);
