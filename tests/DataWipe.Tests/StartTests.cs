@@ -17,7 +17,7 @@ namespace DataWipe.Tests
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                Form1 form = Application.OpenForms.OfType<Form1>().FirstOrDefault();
+                Form1 form = Application.OpenForms.OfType<Form1>().LastOrDefault();
                 if (form == null)
                 {
                     return;
@@ -27,7 +27,7 @@ namespace DataWipe.Tests
                 if (drives > 0 || ++ticks > 200)
                 {
                     timer.Stop();
-                    form.Close();
+                    Application.OpenForms.OfType<Form1>().ToList().ForEach(f => f.Close());
                 }
             };
             timer.Start();
