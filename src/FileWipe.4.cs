@@ -156,9 +156,9 @@ namespace DataWipe
 						result = RunPasses(
 							() => WipeWithByte(255),
 							() => WipeWithByte(0),
-							() => WipeWithByte(0),
 							WipeWithRandom,
-							() => WipeWithByte(0),
+							WipeWithRandom,
+							WipeWithRandom,
 							WipeWithRandom,
 							WipeWithRandom);
 						break;
