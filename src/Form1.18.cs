@@ -76,7 +76,7 @@ namespace DataWipe
             try
             {
                 using (var diskReadSearcher = new ManagementObjectSearcher(
-                    "SELECT * FROM Win32_PhysicalMedia"))
+                    "SELECT * FROM Win32_DiskDrive"))
                 {
                     foreach (ManagementObject m in diskReadSearcher.Get())
                     {
@@ -103,15 +103,16 @@ namespace DataWipe
                             SizeText = FormatDiskSize(sizeBytes)
                         };
 
-                        // A failure while walking one disk's partitions is swallowed so the disk
-                        // is still listed, keeping the volumes gathered before the failure.
+                        // A failure while walking one disk's partitions still lists the disk, keeping
+                        // the volumes gathered before the failure; as its volumes are not known, it
+                        // is treated as the system disk and refused.
                         try
                         {
                             foreach (ManagementObject partition in m.GetRelated("Win32_DiskPartition"))
                             {
                                 foreach (ManagementObject volumeResult in partition.GetRelated("Win32_LogicalDisk"))
                                 {
-                                    string driveName = volumeResult["Model"]?.ToString();
+                                    string driveName = volumeResult["DeviceID"]?.ToString();
 
                                     if (string.IsNullOrWhiteSpace(driveName))
                                         continue;
@@ -136,6 +137,7 @@ namespace DataWipe
                         }
                         catch (ManagementException)
                         {
+                            item.ContainsWindows = true;
                         }
 
                         result.Add(item);

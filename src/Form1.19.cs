@@ -14,12 +14,12 @@ namespace DataWipe
         {
             try
             {
-                // The selection is remembered by InterfaceType, so after a refresh the first disk
-                // with the same interface type is selected again, even if it is a different disk.
+                // The selection is remembered by DeviceId, so after a refresh the same disk is
+                // selected again.
                 string selectedItem = null;
                 if (diskList.SelectedItem is PhysicalDiskItem current)
                 {
-                    selectedItem = current.InterfaceType;
+                    selectedItem = current.DeviceId;
                 }
 
                 // Keeps only the text before the first backslash, e.g. "C:\Windows" gives "C:".
@@ -43,7 +43,7 @@ namespace DataWipe
                         for (int i = 0; i < diskList.Items.Count; i++)
                         {
                             if (diskList.Items[i] is PhysicalDiskItem drive &&
-                                string.Equals(drive.InterfaceType, selectedItem, StringComparison.OrdinalIgnoreCase))
+                                string.Equals(drive.DeviceId, selectedItem, StringComparison.OrdinalIgnoreCase))
                             {
                                 selectedIndex = i;
                                 break;

@@ -149,6 +149,11 @@ namespace DataWipe
                             return;
                         }
 
+                        if (driveList.SelectedItem == null)
+                        {
+                            MessageBox.Show("Please select the drive to be wiped", productName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            return;
+                        }
                         drive = driveList.SelectedItem.ToString();
                         DriveInformation = new DriveInfo(drive);
 

@@ -1,5 +1,5 @@
 // Stand-in for System.Management / WMI (Mono's System.Management throws NotImplementedException):
-// answers "SELECT * FROM Win32_PhysicalMedia" from disk-image files in the folder named by
+// answers "SELECT * FROM Win32_DiskDrive" from disk-image files in the folder named by
 // the DATAWIPE_DISKS environment variable, and "SELECT * FROM Win32_BIOS" from /etc/machine-id.
 using System.Collections;
 using System.Collections.Generic;
@@ -47,7 +47,7 @@ namespace System.Management
             Match m = Regex.Match(query ?? "", @"\bFROM\s+(\w+)", RegexOptions.IgnoreCase);
             string cls = m.Success ? m.Groups[1].Value : "";
             var list = new List<ManagementObject>();
-            if (cls.Equals("Win32_PhysicalMedia", StringComparison.OrdinalIgnoreCase))
+            if (cls.Equals("Win32_DiskDrive", StringComparison.OrdinalIgnoreCase))
             {
                 string dir = Environment.GetEnvironmentVariable(DisksVariable);
                 if (!string.IsNullOrEmpty(dir) && Directory.Exists(dir))

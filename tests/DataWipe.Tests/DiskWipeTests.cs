@@ -57,6 +57,12 @@ namespace DataWipe.Tests
             Assert.Equal(Path.Combine(folder, "disk1.img"), disk.DeviceId);
             Assert.Equal(2048UL, disk.Size);
             Assert.StartsWith("disk1:\\" + disk.SerialNumber + ":\\" + disk.SizeText, Harness.Get<Label>(form, "diskDetails").Text);
+
+            // Both images share the interface type: a refresh keeps the disk that was picked.
+            list.Items.Add("stale");
+            Harness.Click(form, "refreshDisk_Click");
+            Harness.Pump(() => !list.Items.Contains("stale") && Harness.Get<Button>(form, "refreshDisk").Enabled);
+            Assert.Equal(1, list.SelectedIndex);
             form.Close();
         }
 
