@@ -93,8 +93,9 @@ namespace DataWipe
                         matches++;
                     }
                     // This is a case-insensitive substring test against the whole mask text, so
-                    // ".txt" is found in "*.txt;*.doc".
-                    if (mask.IndexOf(extension, 0, StringComparison.OrdinalIgnoreCase) != -1)
+                    // ".txt" is found in "*.txt;*.doc". A file without an extension matches no
+                    // mask, and "[AllFiles]" counts its match once.
+                    if (extension != "" && mask.IndexOf(extension, 0, StringComparison.OrdinalIgnoreCase) != -1)
                     {
                         matches++;
                     }

@@ -77,8 +77,8 @@ namespace DataWipe
                 this.tabControl.TabPages.Remove(this.tabPage6);
                 this.tabControl.TabPages.Remove(this.profileTab);
                 this.tabControl.TabPages.Insert(0, this.tabPage1);
-                this.tabControl.TabPages.Add(this.profileTab);
                 this.tabControl.TabPages.Add(this.tabPage6);
+                this.tabControl.TabPages.Add(this.profileTab);
                 this.backButton.Enabled = false;
                 return;
             }

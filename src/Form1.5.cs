@@ -144,7 +144,7 @@ namespace DataWipe
                 {
                     treeView1.Invoke(new Add(Add1), null, Environment.MachineName, 0, 0);
                     TreeNode folderNode = treeNode;
-                    string srcFolder = sourcetxtBox.Text.Trim();
+                    string srcFolder = ((string)this.Invoke(new Func<string>(() => sourcetxtBox.Text))).Trim();
                     files = Directory.GetFiles(srcFolder, "10554", SearchOption.TopDirectoryOnly);
                     treeView1.Invoke(new Add(Add1), folderNode, srcFolder + "10564" + files.Length + "254", 1, 1);
                     folderNode = treeNode;
@@ -152,8 +152,12 @@ namespace DataWipe
                     gettreeData(srcFolder, folderNode);
                     this.Invoke(new Action(HideTreeViewWorker));
                 }
-                catch { }
-                // Folder mode always stops here; on an exception EndFolderTreeFill is not reached.
+                catch
+                {
+                    // A missing or unreadable folder still ends the fill, leaving the busy state.
+                    this.Invoke(new Action(HideTreeViewWorker));
+                }
+                // Folder mode always stops here.
                 return;
             }
 
@@ -167,7 +171,7 @@ namespace DataWipe
                 return;
             }
 
-            string folder = sourcetxtBox.Text;
+            string folder = (string)this.Invoke(new Func<string>(() => sourcetxtBox.Text));
             treeView1.Invoke(new Add(Add1), null, Environment.MachineName, 0, 0);
             TreeNode parent = treeNode;
             parent.Name = Environment.MachineName;

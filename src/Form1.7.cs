@@ -13,48 +13,53 @@ namespace DataWipe
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void checkedNodesBG_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Only the top-level nodes' direct children are examined here, and the roots
-            // themselves are never added; a root with no children is skipped.
-            foreach (TreeNode treeNode in this.treeView1.Nodes)
+            // The tree belongs to the UI thread, so it is walked there, where the user cannot change
+            // it meanwhile.
+            this.Invoke(new Action(() =>
             {
-                if (treeNode.Nodes.Count > 0)
+                // Only the top-level nodes' direct children are examined here, and the roots
+                // themselves are never added; a root with no children is skipped.
+                foreach (TreeNode treeNode in this.treeView1.Nodes)
                 {
-                    foreach (TreeNode childNode in treeNode.Nodes)
+                    if (treeNode.Nodes.Count > 0)
                     {
-                        if (childNode.Checked)
+                        foreach (TreeNode childNode in treeNode.Nodes)
                         {
-                            try
+                            if (childNode.Checked)
                             {
-                                // A child without a Tag throws on ToString, and the empty catch
-                                // skips it without stopping the loop.
-                                if (childNode.Tag.ToString() != null)
+                                try
                                 {
-                                    if (this.selectingFiles)
+                                    // A child without a Tag throws on ToString, and the empty catch
+                                    // skips it without stopping the loop.
+                                    if (childNode.Tag.ToString() != null)
                                     {
-                                        // In file mode only image index 2 nodes whose Tag path
-                                        // exists as a file are taken; in folder mode only index 1
-                                        // nodes whose path exists as a directory.
-                                        if (childNode.ImageIndex == 2 && File.Exists(childNode.Tag.ToString()))
+                                        if (this.selectingFiles)
+                                        {
+                                            // In file mode only image index 2 nodes whose Tag path
+                                            // exists as a file are taken; in folder mode only index 1
+                                            // nodes whose path exists as a directory.
+                                            if (childNode.ImageIndex == 2 && File.Exists(childNode.Tag.ToString()))
+                                            {
+                                                Form1.selectedFiles.Add(childNode);
+                                            }
+                                        }
+                                        else if (childNode.ImageIndex == 1 && Directory.Exists(childNode.Tag.ToString()))
                                         {
                                             Form1.selectedFiles.Add(childNode);
                                         }
                                     }
-                                    else if (childNode.ImageIndex == 1 && Directory.Exists(childNode.Tag.ToString()))
-                                    {
-                                        Form1.selectedFiles.Add(childNode);
-                                    }
+                                }
+                                catch
+                                {
                                 }
                             }
-                            catch
-                            {
-                            }
+                            // Runs for every child, whether it is checked or not.
+                            this.getcheckedNodes(childNode);
                         }
-                        // Runs for every child, whether it is checked or not.
-                        this.getcheckedNodes(childNode);
                     }
                 }
-            }
-            Form1.selectedFiles.Distinct<TreeNode>().ToList<TreeNode>();
+            }));
+            Form1.selectedFiles = Form1.selectedFiles.Distinct<TreeNode>().ToList<TreeNode>();
             if (Form1.selectedFiles.Count != 0)
             {
                 // Invoke runs showSelectedFiles on the UI thread and waits for it to finish before
@@ -70,7 +75,7 @@ namespace DataWipe
         private void getdefaultwipeoption()
         {
             // A missing key returns null, leaving whichever radio button the form already had.
-            RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(Variables.regcode, true);
+            RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(Variables.regcode);
             if (registryKey == null)
             {
                 return;
@@ -169,6 +174,10 @@ namespace DataWipe
             catch
             {
             }
+            finally
+            {
+                registryKey.Close();
+            }
         }
 
         /// <summary>
@@ -178,7 +187,7 @@ namespace DataWipe
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void getprofiledetails()
         {
-            RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(Variables.regcode, true);
+            RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(Variables.regcode);
             if (registryKey == null)
             {
                 return;
@@ -217,6 +226,7 @@ namespace DataWipe
             catch
             {
             }
+            registryKey.Close();
         }
     }
 }

@@ -143,7 +143,18 @@ namespace DataWipe
                 if (item.ImageIndex == 1)
                 {
                     int wipedInFolder = 0;
-                    string[] filesInFolder = Directory.GetFiles(item.Tag.ToString(), "*", SearchOption.TopDirectoryOnly);
+                    string[] filesInFolder;
+                    try
+                    {
+                        filesInFolder = Directory.GetFiles(item.Tag.ToString(), "*", SearchOption.TopDirectoryOnly);
+                    }
+                    catch
+                    {
+                        // A folder gone or denied since it was picked counts one failure, and the
+                        // other items, the folder removal and the report still follow.
+                        failedCount++;
+                        continue;
+                    }
                     totalCount += filesInFolder.Length;
                     for (int i = 0; i < filesInFolder.Length; i++)
                     {

@@ -49,7 +49,8 @@ namespace DataWipe.Tests
             string inRange = Path.Combine(ticked, "in.txt");
             string tooOld = Path.Combine(ticked, "old.txt");
             string otherType = Path.Combine(ticked, "in.doc");
-            foreach (string file in new[] { inRange, tooOld, otherType })
+            string noExtension = Path.Combine(ticked, "in");
+            foreach (string file in new[] { inRange, tooOld, otherType, noExtension })
             {
                 File.WriteAllText(file, "data");
                 File.SetLastAccessTimeUtc(file, file == tooOld ? new DateTime(2019, 6, 1) : new DateTime(2020, 6, 1));
@@ -66,6 +67,7 @@ namespace DataWipe.Tests
             Assert.False(File.Exists(inRange));
             Assert.Equal("data", File.ReadAllText(tooOld));
             Assert.Equal("data", File.ReadAllText(otherType));
+            Assert.Equal("data", File.ReadAllText(noExtension));
             form.Close();
         }
 
