@@ -127,6 +127,7 @@ namespace DataWipe
                         {
                         }
                     }                   
+                    key.Close();
                 }                         
                 return;
         }     
@@ -191,23 +192,27 @@ namespace DataWipe
                 if (optName.Text == string.Empty)
                 {
                     MessageBox.Show("Organization name cannot be empty", productName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    ss.Close();
                     return;
                 }
                 ss.SetValue(Variables.prooptname, optName.Text);
                 if (supvName.Text == string.Empty)
                 {
                     MessageBox.Show("Organization name cannot be empty", productName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    ss.Close();
                     return;
                 }
                 ss.SetValue(Variables.prossupname, supvName.Text);
                 if (orgName.Text == string.Empty)
                 {
                     MessageBox.Show("Organization name cannot be empty", productName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    ss.Close();
                     return;
                 }
                 ss.SetValue(Variables.proforgname, orgName.Text);
                 // Reached only when all three fields were saved.
                 profileAdd.Checked = false;
+                ss.Close();
                 return;            
             }
         }
@@ -219,18 +224,17 @@ namespace DataWipe
             // Relative path, resolved against the current working directory rather than the
             // executable's folder.
             str = "Report_Template.docx";
-            // reportPath is assigned before the copy, so later edits target this path even if the
-            // copy fails.
             reportPath = Path.Combine(DirPaths.Combine, date, "Data Erasure Certificate_HDD File Paths.docx");
             try
             {
                 // File.Copy does not overwrite. If a report already exists for this date, or the
-                // folder is missing, the exception is swallowed and any existing file is left
-                // unchanged.
+                // template or folder is missing, the failure reaches the caller, which must not
+                // go on to edit a report that was not made; an existing file is left unchanged.
                 File.Copy(str, reportPath);
             }
             catch
             {
+                throw;
             }
             return;
         }
@@ -240,10 +244,23 @@ namespace DataWipe
         {
             try
             {
-                byte[] array = File.ReadAllBytes(reportPath);
-                string @string = Encoding.UTF8.GetString(array);
-                @string = @string.Replace(oldstring, newstring);
-                File.WriteAllBytes(reportPath, Encoding.UTF8.GetBytes(@string));
+                // The report is a .docx, a zip archive: the placeholder is replaced in the text of
+                // its XML parts, not in the compressed bytes.
+                using (ZipArchive archive = new ZipArchive(File.Open(reportPath, FileMode.Open), ZipArchiveMode.Update))
+                {
+                    foreach (ZipArchiveEntry entry in archive.Entries)
+                    {
+                        if (!entry.FullName.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
+                            continue;
+                        using (Stream stream = entry.Open())
+                        {
+                            string @string = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
+                            byte[] array = Encoding.UTF8.GetBytes(@string.Replace(oldstring, newstring));
+                            stream.SetLength(0);
+                            stream.Write(array, 0, array.Length);
+                        }
+                    }
+                }
             }
             catch (Exception ex)
             {

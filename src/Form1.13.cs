@@ -160,7 +160,7 @@ namespace DataWipe
                 ? FormatErasedData(verifiedSectors, totalSectors, sectorSize)
                 : "";
             report.ErasureStarted = startTime.ToString("HH:mm:ss dd MMM yyyy");
-            report.ErasureTime = (endTime - startTime).ToString(@"hh\:mm\:ss");
+            report.ErasureTime = $@"{(int)(endTime - startTime).TotalHours:00}:{endTime - startTime:mm\:ss}";
             report.Errors = errors.ToString();
             report.ScsiFormatUnit = scsiFormatUnitStatus;
             // The standard name is derived from the pass count text, so PassesMade must be set

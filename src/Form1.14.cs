@@ -50,7 +50,7 @@ namespace DataWipe
             data.Find = "OK";
             data.ErasureStarted = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
             data.End = endTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
-            data.ErasureTime = ((endTime - startTime).ToString(@"hh\:mm\:ss"));            
+            data.ErasureTime = ($@"{(int)(endTime - startTime).TotalHours:00}:{endTime - startTime:mm\:ss}");            
             data.ErasureStatus = aborted ? "Aborted" : "Completed";
             return data;
         }
@@ -102,12 +102,12 @@ namespace DataWipe
             long sectorsTotal = (totalDataBytes + sectorSize - 1) / sectorSize;
             data.ErasurePasses = Variables.passesforWipe.ToString();
             data.ErasedData = erasedFiles + "/" + totalFiles + FormatBytesPercentage(dataProcessedBytes, totalDataBytes);
-            data.VerifiedData = verifiedFiles > 0 ? verifiedFiles + "/" + totalFiles + FormatBytesPercentage(dataProcessedBytes, totalDataBytes) : "-";
+            data.VerifiedData = verifiedFiles > 0 ? verifiedFiles + "/" + totalFiles + FormatBytesPercentage(verifiedFiles, totalFiles) : "-";
             data.Errors = errors.ToString();
             data.Find = "OK";
             data.ErasureStarted = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
             data.End = endTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
-            data.ErasureTime = ((endTime - startTime).ToString(@"hh\:mm\:ss"));
+            data.ErasureTime = ($@"{(int)(endTime - startTime).TotalHours:00}:{endTime - startTime:mm\:ss}");
             data.ErasureStatus = aborted ? "Aborted" : "Completed";
             return data;
         }
@@ -183,9 +183,11 @@ namespace DataWipe
             data.ErasedData = FormatBytes(totalBytes);
             data.VerifiedData = verifiedBytes > 0 ? FormatBytes(verifiedBytes) : "-";
             data.ErasureStarted = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
-            data.ErasureTime = ((endTime - startTime).ToString(@"hh\:mm\:ss"));
+            data.ErasureTime = ($@"{(int)(endTime - startTime).TotalHours:00}:{endTime - startTime:mm\:ss}");
             data.Errors = errors.ToString();
             data.Find = "N/A";
+            data.End = endTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
+            data.ErasureStatus = aborted ? "Aborted" : "Completed";
             data.ErasureStandard = GetErasureStandard(data.ErasureMethod);
             data.FilesProcessed = fileCount.ToString();
             data.DataProcessed = FormatBytes(totalBytes);

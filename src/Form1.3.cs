@@ -58,7 +58,7 @@ namespace DataWipe
 			if (wipeMethod == ErasureStandards.SIMPLE)
 				return 1;
 			if (wipeMethod == ErasureStandards.BITTOGGLE)
-				return 1;
+				return 4;
 			if (wipeMethod == ErasureStandards.ZERO)
 				return 1;
 			if (wipeMethod == ErasureStandards.RANDOM)
@@ -132,8 +132,8 @@ namespace DataWipe
 			{
 				string serialNumber = string.Empty;
 
-				ManagementObjectSearcher objectSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_BIOS");
-				var managementObjectCollection = objectSearcher.Get();
+				using ManagementObjectSearcher objectSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_BIOS");
+				using var managementObjectCollection = objectSearcher.Get();
 
 				// If several BIOS rows come back, only the last row's serial is kept; with no rows
 				// the result stays empty.

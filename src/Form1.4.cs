@@ -61,7 +61,7 @@ namespace DataWipe
                     putFile = File.Create(sCurrentFile);
                     fileSizeOnDisk = GetFileSizeOnDisk(sCurrentFile);
                     dtEnd = DateTime.Now;
-                    elapsedTime = dtEnd.Subtract(dtStart).ToString(@"hh\:mm\:ss");
+                    elapsedTime = $@"{(int)dtEnd.Subtract(dtStart).TotalHours:00}:{dtEnd.Subtract(dtStart):mm\:ss}";
                     BeginInvoke(new Action(
                     () =>
                     {
@@ -99,7 +99,7 @@ namespace DataWipe
                                 progressCounter = 0;
                                 fileSizeOnDisk = On;
                                 dtEnd = DateTime.Now;
-                                elapsedTime = dtEnd.Subtract(dtStart).ToString(@"hh\:mm\:ss");
+                                elapsedTime = $@"{(int)dtEnd.Subtract(dtStart).TotalHours:00}:{dtEnd.Subtract(dtStart):mm\:ss}";
                                 // The lambda reads fileSizeOnDisk and elapsedTime when the UI
                                 // thread runs it, not when it is queued, so it may show values
                                 // assigned after this point.
@@ -142,12 +142,13 @@ namespace DataWipe
                         On = fileSizeOnDisk;
                         totalByteSize = spaceToWipe;
                         driveSectorSize = 512;
-                        if (stopFlag)
+                        // A stop or a failed chunk ends the fill early: only what was written counts.
+                        if (stopFlag || driveWipeErrors > 0)
                             driveErasedSectors = (On + driveSectorSize - 1) / driveSectorSize;
                         else
                             driveErasedSectors = (spaceToWipe + driveSectorSize - 1) / driveSectorSize;
                         dtEnd = DateTime.Now;
-                        elapsedTime = dtEnd.Subtract(dtStart).ToString(@"hh\:mm\:ss");
+                        elapsedTime = $@"{(int)dtEnd.Subtract(dtStart).TotalHours:00}:{dtEnd.Subtract(dtStart):mm\:ss}";
                     }
                     catch (Exception ex)
                     {
@@ -157,11 +158,13 @@ namespace DataWipe
 
                     try
                     {
-                        // A failed delete is ignored, which leaves the filled file on the drive.
+                        // A failed delete leaves the filled file on the drive and counts one error.
                         File.Delete(sCurrentFile);
                     }
                     catch
-                    { }
+                    {
+                        driveWipeErrors++;
+                    }
 
                     try
                     {
@@ -179,6 +182,8 @@ namespace DataWipe
                 }
                 catch
                 {
+                    // The fill file could not be created: nothing was wiped.
+                    driveWipeErrors++;
                 }
             }
             catch (Exception ex)

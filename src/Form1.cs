@@ -145,6 +145,7 @@ namespace DataWipe
                 // A cancel returns here, so the stored folder stays unchanged.
                 if (betterFolderBrowser.ShowDialog() != DialogResult.OK)
                 {
+                    registryKey?.Close();
                     return;
                 }
                 for (int num = 0; num < betterFolderBrowser.SelectedPaths.Length; num++)
@@ -180,11 +181,11 @@ namespace DataWipe
                     // Saves the trimmed text box value rather than the raw selected path, so the
                     // next dialog starts from what the box displays.
                     registryKey.SetValue("CNLIC", this.sourcetxtBox.Text.Trim(), RegistryValueKind.String);
-                    registryKey.Close();
                 }
                 catch
                 {
                 }
+                registryKey.Close();
             }
             catch { }
         }

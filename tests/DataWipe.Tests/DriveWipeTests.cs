@@ -22,11 +22,9 @@ namespace DataWipe.Tests
             form.Close();
         }
 
-        [Fact]
-        public void TheWorkerFillsTheFreeSpaceDeletesItsFillFileAndReports()
+        /// <summary>Runs the worker on a folder that stands in for the drive; one unit of spaceToWipe bounds the fill.</summary>
+        private static Form1 Fill(string drive, FileWipe.EWipeMethod? method = null)
         {
-            // A folder stands in for the drive; one unit of spaceToWipe bounds the fill.
-            string drive = FilesWipeTests.TempFolder() + Path.DirectorySeparatorChar;
             Form1 form = Harness.NewForm();
             Harness.Set(form, "drive", drive);
             Harness.Set(form, "spaceToWipe", 1L);
@@ -34,9 +32,21 @@ namespace DataWipe.Tests
             Harness.Set(form, "fileWipe", new FileWipe());
             Harness.Set(form, "wipestartdate", DateTime.Now);
             Harness.Call(form, "GetExportTypeString", "[Zero]");
+            if (method != null)
+            {
+                Harness.Get<FileWipe>(form, "fileWipe").WipeMethod = method.Value;
+            }
 
             Harness.Get<BackgroundWorker>(form, "drivewiping").RunWorkerAsync();
             Harness.Pump(() => !Harness.Get<BackgroundWorker>(form, "drivewiping").IsBusy && Harness.Get<Button>(form, "nextbutton").Text == Variables.lang["lic_wipe"]);
+            return form;
+        }
+
+        [Fact]
+        public void TheWorkerFillsTheFreeSpaceDeletesItsFillFileAndReports()
+        {
+            string drive = FilesWipeTests.TempFolder() + Path.DirectorySeparatorChar;
+            Form1 form = Fill(drive);
 
             Assert.Empty(Directory.GetFileSystemEntries(drive));
             Assert.Equal(1L, Harness.Get<long>(form, "driveErasedSectors"));
@@ -46,6 +56,21 @@ namespace DataWipe.Tests
             Assert.Contains("<td>Errors</td><td>0</td>", report);
             Assert.Contains("<td>Wipe completion results: </td><td>Completed</td>", report);
             Assert.False(FileWipe.DriveWiping);
+            form.Close();
+        }
+
+        [Fact]
+        public void AFailedFillCountsAnErrorAndNoSectorThatWasNotWritten()
+        {
+            // A chunk that fails: an unknown method writes nothing and answers Error.
+            Form1 form = Fill(FilesWipeTests.TempFolder() + Path.DirectorySeparatorChar, (FileWipe.EWipeMethod)999);
+            Assert.Equal(1, Harness.Get<int>(form, "driveWipeErrors"));
+            Assert.Equal(0L, Harness.Get<long>(form, "driveErasedSectors"));
+            form.Close();
+
+            // A drive where the fill file cannot be made.
+            form = Fill(Path.Combine(FilesWipeTests.TempFolder(), "missing") + Path.DirectorySeparatorChar);
+            Assert.Equal(1, Harness.Get<int>(form, "driveWipeErrors"));
             form.Close();
         }
 
