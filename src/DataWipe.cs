@@ -16,106 +16,24 @@ namespace DataWipe
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FileWipe.EWipeResult Wipe(string sFileName)
         {
-            // The file name is passed on before RunWipe is called, so the run that follows works
-            // on this name.
-            ez_del4.Call(this, sFileName, ez_del4.f_5);
+            // The file name is set before Wipe() is called, so the run that follows works on this
+            // name.
+            FileName = sFileName;
             // The caller gets the run's result code unchanged. See EWipeResult for the numeric
             // ranges.
-            return RunWipe(this, ez_del56.f_6);
+            return Wipe();
         }
 
-        internal static FileWipe JXYBYLb9yCK7npFYdVR;
+        internal static FileWipe s_instance;
 
         /// <summary>
         /// IsInstanceNull and GetInstance read the same static field. GetInstance returns null
         /// while that field is unassigned, so check first.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsInstanceNull() { return JXYBYLb9yCK7npFYdVR == null; }
+        internal static bool IsInstanceNull() { return s_instance == null; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static FileWipe GetInstance() { return JXYBYLb9yCK7npFYdVR; }
-        /// <summary>
-        /// Each helper below casts its object arguments and calls the delegate given last. A wrong
-        /// argument type fails at the cast with InvalidCastException before any delegate runs.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CheckPath(object e, object h) { return ez_del48.Call((string)e, (ez_del48)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetString(int e, object h) { return ez_del2.Call(e, (ez_del2)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CombineDelegates(object e, object h, object o) { return ez_del49.Call((Delegate)e, (Delegate)h, (ez_del49)o); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InvokeAction(object e) { ez_del0.Call((ez_del0)e); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InvokeWithObject(object e, object h) { ez_del1.Call(e, (ez_del1)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetFromObject(object e, object h) { return ez_del29.Call(e, (ez_del29)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseProgress(object e, object h, object o) { ((FileWipe.WipeProgressEventHandler)e).Invoke(h, (FileWipe.WipeProgressEventArgs)o); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CreateObject(object e) { return ez_del42.Call((ez_del42)e); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWithString(object e, object h, object o) { return ez_del43.Call(e, (string)h, (ez_del43)o); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetInt(object e, object h) { return ez_del30.Call(e, (ez_del30)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static decimal ToDecimal(int e, object h) { return ez_del51.Call(e, (ez_del51)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static decimal TransformDecimal(decimal e, object h) { return ez_del52.Call(e, (ez_del52)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int DecimalToInt(decimal e, object h) { return ez_del53.Call(e, (ez_del53)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetInt(object e, int h, object o) { ez_del14.Call(e, h, (ez_del14)o); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBytes(object e, object h, object o) { ez_del54.Call(e, (byte[])h, (ez_del54)o); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static FileWipe.EWipeResult RunWipe(object e, object h) { return ez_del56.Call(e, (ez_del56)h); }
-        /// <summary>
-        /// The offset here is an int, which limits one seek to about ±2 GB. Use SeekLong for larger
-        /// offsets.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static long SeekInt(object e, int h, SeekOrigin o, object s) { return ez_del57.Call(e, h, o, (ez_del57)s); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static long GetLong(object e, object h) { return ez_del47.Call(e, (ez_del47)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ReportProgress(object e, long iPosition, FileWipe.WipeProgressEventArgs.EEventType evType, object h) { ez_del58.Call(e, iPosition, evType, (ez_del58)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void WriteBytes(object e, object h, int o, int s, object v) { ez_del59.Call(e, (byte[])h, o, s, (ez_del59)v); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CombineThree(object e, object h, object o, object s) { return ez_del7.Call((string)e, (string)h, (string)o, (ez_del7)s); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FromBytes(object e, object h) { return ez_del61.Call((byte[])e, (ez_del61)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FromStringArray(object e, object h) { return ez_del63.Call((string[])e, (ez_del63)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAttributes(object e, FileAttributes h, object o) { ez_del65.Call(e, h, (ez_del65)o); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static FileWipe.EWipeResult WipeDirectoryEntry(object e, object h, DateTime dtNewDirectoryDateTime, object o) { return ez_del67.Call(e, (string)h, dtNewDirectoryDateTime, (ez_del67)o); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InvokeWithString(object e, object h) { ez_del50.Call((string)e, (ez_del50)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetFromString(object e, object h) { return ez_del64.Call((string)e, (ez_del64)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetPath(object e, bool bAddPathSlash, object h) { return ez_del68.Call((string)e, bAddPathSlash, (ez_del68)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CombineTwo(object e, object h, object o) { return ez_del69.Call((string)e, (string)h, (ez_del69)o); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object BuildPath(object e, object h, object o, bool bReturnFullPath, object s) { return ez_del70.Call((string)e, (string)h, (string)o, bReturnFullPath, (ez_del70)s); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void MoveEntry(object e, object h, object o) { ez_del71.Call((string)e, (string)h, (ez_del71)o); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ReadRange(object e, int h, int o, object s) { return ez_del73.Call(e, h, o, (ez_del73)s); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDateTime(object e, DateTime h, object o) { ez_del75.Call((string)e, h, (ez_del75)o); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetString(object e, object h, object o) { ez_del4.Call(e, (string)h, (ez_del4)o); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetByte(object e, byte btData, object h) { ez_del76.Call(e, btData, (ez_del76)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static long SeekLong(object e, long h, SeekOrigin o, object s) { return ez_del77.Call(e, h, o, (ez_del77)s); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static FileWipe.EWipeResult WipeWithDateTime(object e, DateTime dtNewFileDateTime, object h) { return ez_del78.Call(e, dtNewFileDateTime, (ez_del78)h); }
+        internal static FileWipe GetInstance() { return s_instance; }
         /// <summary>
         /// Carries one progress report. All values are read-only to subscribers.
         /// </summary>
@@ -177,8 +95,6 @@ namespace DataWipe
             [MethodImpl(MethodImplOptions.NoInlining)]
             public WipeProgressEventArgs(long iPosition, FileWipe.WipeProgressEventArgs.EEventType evType, int iCurrentStep, int iMaxSteps)
             {
-                InvokeAction(ez_del0.f_0);
-                InvokeAction(ez_del0.f_1);
                 _Position = iPosition;
                 _EventType = evType;
                 _CurrentStep = iCurrentStep;
@@ -189,8 +105,6 @@ namespace DataWipe
             internal static bool IsInstanceNull() { return s_instance == null; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static FileWipe.WipeProgressEventArgs GetInstance() { return s_instance; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void InvokeAction(object e) { ez_del0.Call((ez_del0)e); }
             public enum EEventType
             {
                 InFile,
@@ -279,41 +193,28 @@ namespace DataWipe
         private static DiskWipePass BytePass(byte value)
         {
             DiskWipePass diskWipePass = new DiskWipePass();
-            ApplyPatternType(diskWipePass, DiskWipePatternType.FixedByte, ez_del79.f_0);
-            ApplyByte(diskWipePass, value, ez_del76.f_1);
+            diskWipePass.PatternType = DiskWipePatternType.FixedByte;
+            diskWipePass.FixedByte = value;
             // The name is set last and includes the formatted byte value, so passes with different
-            // bytes get different names. The value passed by ref is this method's own copy, so the
-            // caller's byte is untouched.
-            ez_del4.Call(diskWipePass, (string)CombineStrings(GetString(2732, ez_del2.f_0), ez_del40.Call(ref value, (string)GetString(1652, ez_del2.f_0), ez_del40.f_0), ez_del69.f_0), ez_del4.f_6);
+            // bytes get different names.
+            diskWipePass.Name = Language.Read(2732) + value.ToString(Language.Read(1652));
             return diskWipePass;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static DiskWipePass PatternPass(object pattern)
+        private static DiskWipePass PatternPass(byte[] pattern)
         {
             DiskWipePass diskWipePass = new DiskWipePass();
-            ez_del79.Call(diskWipePass, DiskWipePatternType.FixedPattern, ez_del79.f_0);
-            ApplyPattern(diskWipePass, pattern, ez_del54.f_2);
-            ApplyName(diskWipePass, GetString(2740, ez_del2.f_0), ez_del4.f_6);
+            diskWipePass.PatternType = DiskWipePatternType.FixedPattern;
+            diskWipePass.Pattern = pattern;
+            diskWipePass.Name = Language.Read(2740);
             return diskWipePass;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyPatternType(object e, DiskWipePatternType value, object h) { ez_del79.Call(e, value, (ez_del79)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyByte(object e, byte btData, object h) { ez_del76.Call(e, btData, (ez_del76)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetString(int e, object h) { return ez_del2.Call(e, (ez_del2)h); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CombineStrings(object e, object h, object o) { return ez_del69.Call((string)e, (string)h, (ez_del69)o); }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsInstanceNull() { return s_instance == null; }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DiskWipeMethods GetInstance() { return s_instance; }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyPattern(object e, object h, object o) { ez_del54.Call(e, (byte[])h, (ez_del54)o); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyName(object e, object h, object o) { ez_del4.Call(e, (string)h, (ez_del4)o); }
     }
 
     /// <summary>
@@ -390,22 +291,9 @@ namespace DataWipe
             }
         }
 
-        /// <summary>
-        /// Two actions run before construction completes, so any instance has already had both
-        /// applied.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public DiskWipePass()
-        {
-            InvokeAction(ez_del0.f_0);
-            InvokeAction(ez_del0.f_1);
-        }
-
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsInstanceNull() { return s_instance == null; }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DiskWipePass GetInstance() { return s_instance; }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InvokeAction(object e) { ez_del0.Call((ez_del0)e); }
     }
 }

@@ -45,26 +45,26 @@ namespace DataWipe
             }
         }
 
-        [AsyncStateMachine(typeof(m))]
+        [AsyncStateMachine(typeof(RefreshDiskStateMachine))]
         [DebuggerStepThrough]
         private void refreshDisk_Click(object sender, EventArgs e)
         {
-            m sm = default;
-            sm.ec = this;
-            sm.eb = AsyncVoidMethodBuilder.Create();
-            sm.ea = -1;
-            sm.eb.Start(ref sm);
+            RefreshDiskStateMachine sm = default;
+            sm.owner = this;
+            sm.builder = AsyncVoidMethodBuilder.Create();
+            sm.machineState = -1;
+            sm.builder.Start(ref sm);
         }
 
-        [AsyncStateMachine(typeof(n))]
+        [AsyncStateMachine(typeof(RefreshDriveStateMachine))]
         [DebuggerStepThrough]
         private void refreshDrive_Click(object sender, EventArgs e)
         {
-            n sm = default;
-            sm.eg = this;
-            sm.ef = AsyncVoidMethodBuilder.Create();
-            sm.ee = -1;
-            sm.ef.Start(ref sm);
+            RefreshDriveStateMachine sm = default;
+            sm.owner = this;
+            sm.builder = AsyncVoidMethodBuilder.Create();
+            sm.machineState = -1;
+            sm.builder.Start(ref sm);
         }
     }
 }

@@ -112,18 +112,18 @@ namespace DataWipe
 
         /// <summary>
         /// Overwrites the selected disk's device with the chosen method, without the rename and
-        /// delete actions; l reports each progress event and asks whether to stop.
+        /// delete actions; PhysicalDiskWipeTracker reports each progress event and asks whether to stop.
         /// </summary>
         private void physicalDiskWiping_DoWork(object sender, DoWorkEventArgs e)
         {
-            l tracker = new l { worker = physicalDiskWiping, dw = this };
+            PhysicalDiskWipeTracker tracker = new PhysicalDiskWipeTracker { worker = physicalDiskWiping, form = this };
             FileWipe.WipeProgressEventHandler onProgress = (s, p) =>
             {
-                if (tracker.dy())
+                if (tracker.StopRequested())
                 {
                     fileWipe.Abort();
                 }
-                tracker.dx((int)p.CurrentStep, (int)p.MaxSteps, iExportType, p.Position, fileWipe.FileSize);
+                tracker.ReportProgress((int)p.CurrentStep, (int)p.MaxSteps, iExportType, p.Position, fileWipe.FileSize);
             };
             fileWipe.WipeAction = FileWipe.EWipeAction.None;
             fileWipe.OnWipeProgress += onProgress;
@@ -140,13 +140,13 @@ namespace DataWipe
 
         private void physicalDiskWiping_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            l tracker = (l)((object[])e.Result)[0];
+            PhysicalDiskWipeTracker tracker = (PhysicalDiskWipeTracker)((object[])e.Result)[0];
             FileWipe.EWipeResult result = (FileWipe.EWipeResult)((object[])e.Result)[1];
             long size = (long)selectedPhysicalDisk.Size;
             long written = result == FileWipe.EWipeResult.Success ? size : tracker.lastWrittenBytes;
             LogReport(BuildPhysicalDiskReport(size, 512, (written + 511) / 512, 0,
                 result == FileWipe.EWipeResult.Success || result == FileWipe.EWipeResult.Aborted ? 0 : 1, "", wipestartdate, DateTime.Now, result != FileWipe.EWipeResult.Success));
-            tracker.dz();
+            tracker.WipeFinished();
         }
     }
 }
