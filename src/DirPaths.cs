@@ -9,6 +9,6 @@ namespace DataWipe
         /// The folder the wipe reports are written to. Its name is lowercase because the PDF's path
         /// is the report's path lowercased, which on a case-sensitive file system must still name it.
         /// </summary>
-        public static string Combine => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "reports");
+        public static string ReportsFolder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "reports");
     }
 }

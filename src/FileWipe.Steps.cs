@@ -112,9 +112,9 @@ namespace DataWipe
                     BW.Flush();
                     ulSize += iBytesToWrite;
 
-                    // A progress event fires once at least _WriteProgressByteStep bytes are
+                    // A progress event fires once at least _WipeProgressByteStep bytes are
                     // written since the last one.
-                    if (ulSize >= _WriteProgressByteStep)
+                    if (ulSize >= _WipeProgressByteStep)
                     {
                         this.event_WipeProgress(FS.Position, WipeProgressEventArgs.EEventType.InFile);
                         ulSize = 0L;
@@ -183,16 +183,16 @@ namespace DataWipe
                 }
                 else // use a repetetive buffer
                 {
-                    byte[] RandData;
-                    string Buffer;
-                    RandData = new byte[8];
+                    byte[] FirstBytes;
+                    string BufferText;
+                    FirstBytes = new byte[8];
                     // This reads the first 8 bytes. A shorter buffer throws here and the log line
                     // is skipped.
                     for (int i = 0; i <= 7; i++)
-                        RandData[i] = _Buffer[i];
-                    Buffer = Convert.ToBase64String(RandData);
-                    Buffer = Buffer.Replace("+", "");
-                    Log.WriteLog("ErasureStep: " + _CurrentWipeStep + "  Buffer: " + Buffer + "...");
+                        FirstBytes[i] = _Buffer[i];
+                    BufferText = Convert.ToBase64String(FirstBytes);
+                    BufferText = BufferText.Replace("+", "");
+                    Log.WriteLog("ErasureStep: " + _CurrentWipeStep + "  Buffer: " + BufferText + "...");
                 }
             }
             catch
@@ -287,7 +287,7 @@ namespace DataWipe
         private EWipeResult RenameDirectory(string sPath, out string sNewPath)
         {
             EWipeResult waResult = EWipeResult.Success;
-            string sTempPath;
+            string sParentPath;
             string sName;
             string sNewName;
             int iCounter;
@@ -300,7 +300,7 @@ namespace DataWipe
             {
 
                 sName = Path.GetFileName(sPath);
-                sTempPath = Path.GetDirectoryName(sPath);
+                sParentPath = Path.GetDirectoryName(sPath);
                 sNewName = sName;
 
                 // Up to five random names are tried. If all exist, the last one is still used and
@@ -308,11 +308,11 @@ namespace DataWipe
                 for (iCounter = 0; iCounter < 5; iCounter++)
                 {
                     sNewName = Path.GetFileNameWithoutExtension(sName) + "{" + Path.GetRandomFileName() + "}";
-                    if (!Directory.Exists(Path.Combine(sTempPath, sNewName)))
+                    if (!Directory.Exists(Path.Combine(sParentPath, sNewName)))
                         break;
                 }
 
-                sNewPath = Path.Combine(sTempPath, sNewName);
+                sNewPath = Path.Combine(sParentPath, sNewName);
                 Directory.Move(sPath, sNewPath);
             }
             catch (Exception ex)

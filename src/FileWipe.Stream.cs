@@ -25,13 +25,12 @@ namespace DataWipe
             }
             try
             {
-                FileWipe.EWipeMethod wipeMethod = this._WipeMethod;
                 // Holds the position of the first pass. Each later pass seeks back to it, so it
                 // overwrites the bytes the previous pass wrote rather than the bytes after them.
                 long startPosition;
                 // Each case sets _MaxWipeSteps to exactly the number of writes it performs. Keep
                 // the two in step when changing a pass list.
-                switch (wipeMethod)
+                switch (this._WipeMethod)
                 {
                     // Single-pass methods need no start position, because the one write already
                     // advances the stream past the wiped range.

@@ -45,7 +45,7 @@ namespace DataWipe
         private EWipeMethod _WipeMethod;
         private EWipeAction _WipeAction;
 
-        private long _WriteProgressByteStep;
+        private long _WipeProgressByteStep;
 
         private DateTime _FileMACTime;
         private int _FileMACTimeRandomMin;
@@ -222,12 +222,12 @@ namespace DataWipe
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _WriteProgressByteStep;
+                return _WipeProgressByteStep;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                _WriteProgressByteStep = value;
+                _WipeProgressByteStep = value;
             }
         }
 
@@ -261,7 +261,7 @@ namespace DataWipe
                 do
                 {
                     oldHandler = _WipeProgressHandler;
-                    WipeProgressEventHandler newHandler = (WipeProgressEventHandler)System.Delegate.Combine(oldHandler, (System.Delegate)value);
+                    WipeProgressEventHandler newHandler = (WipeProgressEventHandler)System.Delegate.Combine(oldHandler, value);
                     currentHandler = Interlocked.CompareExchange(ref _WipeProgressHandler, newHandler, oldHandler);
                 }
                 while ((object)currentHandler != oldHandler);
@@ -275,7 +275,7 @@ namespace DataWipe
                 do
                 {
                     oldHandler = _WipeProgressHandler;
-                    WipeProgressEventHandler newHandler = (WipeProgressEventHandler)System.Delegate.Remove(oldHandler, (System.Delegate)value);
+                    WipeProgressEventHandler newHandler = (WipeProgressEventHandler)System.Delegate.Remove(oldHandler, value);
                     currentHandler = Interlocked.CompareExchange(ref _WipeProgressHandler, newHandler, oldHandler);
                 }
                 while ((object)currentHandler != oldHandler);
@@ -299,8 +299,7 @@ namespace DataWipe
             _BufferAutoFitWipeString = true;
             _WipeString = Strings.Chr(0).ToString();
             _WipeAction = EWipeAction.All;
-            // Zero ticks, the same value as DateTime.MinValue.
-            _FileMACTime = new DateTime(0L);
+            _FileMACTime = DateTime.MinValue;
             _FileMACTimeRandomMin = 1980;
             _FileMACTimeRandomMax = 2099;
 
@@ -432,30 +431,30 @@ namespace DataWipe
                 // Round down to a whole number of pattern repeats so the buffer never ends
                 // mid-pattern. Example: 102400 with a 3-byte pattern gives 34133 * 3 = 102399. The
                 // checked block throws OverflowException instead of wrapping.
-                int num2 = checked((int)Math.Round(Math.Floor((double)DefaultBufferLength / (double)bytes.Length)) * bytes.Length);
+                int iLength = checked((int)Math.Round(Math.Floor((double)DefaultBufferLength / (double)bytes.Length)) * bytes.Length);
 
                 // When the pattern is longer than the default length, the division gives 0; whole
                 // repeats are added until the length reaches 256. Example: a 300-byte pattern
                 // gives 300.
-                while (num2 < 256)
-                    num2 += bytes.Length;
+                while (iLength < 256)
+                    iLength += bytes.Length;
 
-                SetBufferLength(num2);
+                SetBufferLength(iLength);
             }
 
             _IsRandomBuffer = false;
 
             checked
             {
-                int index2 = 0;
-                // Copy the pattern cyclically; index2 wraps to 0 after the last pattern byte. When
+                int iPatternIndex = 0;
+                // Copy the pattern cyclically; iPatternIndex wraps to 0 after the last pattern byte. When
                 // the length was not fitted, the final copy may be cut short.
-                for (int index1 = 0; index1 <= _Buffer.Length - 1; ++index1)
+                for (int iBufferIndex = 0; iBufferIndex <= _Buffer.Length - 1; ++iBufferIndex)
                 {
-                    _Buffer[index1] = bytes[index2];
-                    ++index2;
-                    if (index2 >= bytes.Length)
-                        index2 = 0;
+                    _Buffer[iBufferIndex] = bytes[iPatternIndex];
+                    ++iPatternIndex;
+                    if (iPatternIndex >= bytes.Length)
+                        iPatternIndex = 0;
                 }
             }
         }

@@ -224,7 +224,7 @@ namespace DataWipe
             // Relative path, resolved against the current working directory rather than the
             // executable's folder.
             str = "Report_Template.docx";
-            reportPath = Path.Combine(DirPaths.Combine, date, "Data Erasure Certificate_HDD File Paths.docx");
+            reportPath = Path.Combine(DirPaths.ReportsFolder, date, "Data Erasure Certificate_HDD File Paths.docx");
             try
             {
                 // File.Copy does not overwrite. If a report already exists for this date, or the

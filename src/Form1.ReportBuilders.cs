@@ -48,8 +48,8 @@ namespace DataWipe
             data.VerifiedData = verifiedSectors > 0 ? verifiedSectors + "/" + sectorsTotal + FormatBytesPercentage((verifiedSectors * sectorSize), driveSizeBytes) : "-";
             data.Errors = errors.ToString();
             data.Find = "OK";
-            data.ErasureStarted = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
-            data.End = endTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
+            data.ErasureStarted = startTime.ToString(Variables.DateFormat + Variables.TimeFormat);
+            data.End = endTime.ToString(Variables.DateFormat + Variables.TimeFormat);
             data.ErasureTime = ($@"{(int)(endTime - startTime).TotalHours:00}:{endTime - startTime:mm\:ss}");            
             data.ErasureStatus = aborted ? "Aborted" : "Completed";
             return data;
@@ -105,8 +105,8 @@ namespace DataWipe
             data.VerifiedData = verifiedFiles > 0 ? verifiedFiles + "/" + totalFiles + FormatBytesPercentage(verifiedFiles, totalFiles) : "-";
             data.Errors = errors.ToString();
             data.Find = "OK";
-            data.ErasureStarted = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
-            data.End = endTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
+            data.ErasureStarted = startTime.ToString(Variables.DateFormat + Variables.TimeFormat);
+            data.End = endTime.ToString(Variables.DateFormat + Variables.TimeFormat);
             data.ErasureTime = ($@"{(int)(endTime - startTime).TotalHours:00}:{endTime - startTime:mm\:ss}");
             data.ErasureStatus = aborted ? "Aborted" : "Completed";
             return data;
@@ -182,11 +182,11 @@ namespace DataWipe
             // item counts.
             data.ErasedData = FormatBytes(totalBytes);
             data.VerifiedData = verifiedBytes > 0 ? FormatBytes(verifiedBytes) : "-";
-            data.ErasureStarted = startTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
+            data.ErasureStarted = startTime.ToString(Variables.DateFormat + Variables.TimeFormat);
             data.ErasureTime = ($@"{(int)(endTime - startTime).TotalHours:00}:{endTime - startTime:mm\:ss}");
             data.Errors = errors.ToString();
             data.Find = "N/A";
-            data.End = endTime.ToString(Variables.formatCulrure + Variables.TimeFormat);
+            data.End = endTime.ToString(Variables.DateFormat + Variables.TimeFormat);
             data.ErasureStatus = aborted ? "Aborted" : "Completed";
             data.ErasureStandard = GetErasureStandard(data.ErasureMethod);
             data.FilesProcessed = fileCount.ToString();

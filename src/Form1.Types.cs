@@ -87,7 +87,7 @@ public partial class Form1 : Form {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void WipeFinished() {
+		internal void RestoreControlsAfterWipe() {
 			form.wipeThread = null;
 			form.progressBar.Visible = false;
 			form.convertingText.Visible = false;

@@ -7,41 +7,41 @@ namespace DataWipe
     {
         public partial class WipeReportData
         {
-            private string bb;
+            private string _availability;
 
-            private string bc;
+            private string _license;
 
-            private string bd;
+            private string _evidenceType;
 
-            private string be;
+            private string _notes;
 
-            private string bf;
+            private string _hashAlgorithm;
 
-            private string bg;
+            private string _location;
 
-            private string bh;
+            private string _diskName;
 
-            private string bi;
+            private string _sourcePath;
 
-            private string bj;
+            private string _comments;
 
-            private string bk;
+            private string _capacity;
 
-            private string bl;
+            private string _volume;
 
-            private string bm;
+            private string _find;
 
-            private string bn;
+            private string _end;
 
-            private string bo;
+            private string _computer;
 
-            private string bp;
+            private string _connection;
 
-            private string bq;
+            private string _partitions;
 
-            private string br;
+            private string _driveLetter;
 
-            private string bs;
+            private string _wipeStartDate;
 
             private string bt;
 
@@ -49,45 +49,45 @@ namespace DataWipe
 
             private string bv;
 
-            private string bw;
+            private string _remappedSectors;
 
-            private string bx;
+            private string _erasureStandard;
 
-            private string bz;
+            private string _erasureMethod;
 
-            private string ca;
+            private string _erasurePasses;
 
-            private string cb;
+            private string _erasedData;
 
-            private string cc;
+            private string _verifiedData;
 
-            private string cd;
+            private string _erasureStarted;
 
-            private string ce;
+            private string _erasureTime;
 
-            private string cf;
+            private string _errors;
 
-            private string cg;
+            private string _scsiFormatUnit;
 
-            private string ch;
+            private string _erasureStatus;
 
-            private string ci;
+            private string _filesProcessed;
 
-            private string cj;
+            private string _foldersProcessed;
 
-            private string ck;
+            private string _dataProcessed;
 
             public string Availability
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bb;
+                    return _availability;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bb = value;
+                    _availability = value;
                 }
             }
 
@@ -96,12 +96,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bc;
+                    return _license;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bc = value;
+                    _license = value;
                 }
             }
 
@@ -110,12 +110,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bd;
+                    return _evidenceType;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bd = value;
+                    _evidenceType = value;
                 }
             }
 
@@ -124,12 +124,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return be;
+                    return _notes;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    be = value;
+                    _notes = value;
                 }
             }
 
@@ -138,12 +138,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bf;
+                    return _hashAlgorithm;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bf = value;
+                    _hashAlgorithm = value;
                 }
             }
 
@@ -152,12 +152,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bg;
+                    return _location;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bg = value;
+                    _location = value;
                 }
             }
 
@@ -166,12 +166,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bh;
+                    return _diskName;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bh = value;
+                    _diskName = value;
                 }
             }
 
@@ -180,12 +180,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bi;
+                    return _sourcePath;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bi = value;
+                    _sourcePath = value;
                 }
             }
 
@@ -194,12 +194,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bj;
+                    return _comments;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bj = value;
+                    _comments = value;
                 }
             }
 
@@ -208,12 +208,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bk;
+                    return _capacity;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bk = value;
+                    _capacity = value;
                 }
             }
 
@@ -222,12 +222,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bl;
+                    return _volume;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bl = value;
+                    _volume = value;
                 }
             }
 
@@ -236,12 +236,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bm;
+                    return _find;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bm = value;
+                    _find = value;
                 }
             }
 
@@ -250,12 +250,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bn;
+                    return _end;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bn = value;
+                    _end = value;
                 }
             }
 
@@ -264,12 +264,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bo;
+                    return _computer;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bo = value;
+                    _computer = value;
                 }
             }
 
@@ -278,12 +278,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bp;
+                    return _connection;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bp = value;
+                    _connection = value;
                 }
             }
 
@@ -292,12 +292,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bq;
+                    return _partitions;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bq = value;
+                    _partitions = value;
                 }
             }
 
@@ -306,12 +306,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return br;
+                    return _driveLetter;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    br = value;
+                    _driveLetter = value;
                 }
             }
 
@@ -320,12 +320,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bs;
+                    return _wipeStartDate;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bs = value;
+                    _wipeStartDate = value;
                 }
             }
 
@@ -341,12 +341,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bw;
+                    return _remappedSectors;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bw = value;
+                    _remappedSectors = value;
                 }
             }
 
@@ -355,12 +355,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bx;
+                    return _erasureStandard;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bx = value;
+                    _erasureStandard = value;
                 }
             }
 
@@ -369,12 +369,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return bz;
+                    return _erasureMethod;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    bz = value;
+                    _erasureMethod = value;
                 }
             }
 
@@ -383,12 +383,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ca;
+                    return _erasurePasses;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    ca = value;
+                    _erasurePasses = value;
                 }
             }
 
@@ -397,12 +397,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return cb;
+                    return _erasedData;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    cb = value;
+                    _erasedData = value;
                 }
             }
 
@@ -411,12 +411,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return cc;
+                    return _verifiedData;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    cc = value;
+                    _verifiedData = value;
                 }
             }
 
@@ -425,17 +425,17 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return cd;
+                    return _erasureStarted;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    cd = value;
+                    _erasureStarted = value;
                 }
             }
 
             /// <summary>
-            /// Held apart from ErasureStarted; setting one never updates the other, so each must be
+            /// Held apart from ErasureStarted; setting one never updates the other, so each must _notes
             /// assigned on its own.
             /// </summary>
             public string ErasureTime
@@ -443,12 +443,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ce;
+                    return _erasureTime;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    ce = value;
+                    _erasureTime = value;
                 }
             }
 
@@ -457,12 +457,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return cf;
+                    return _errors;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    cf = value;
+                    _errors = value;
                 }
             }
 
@@ -475,12 +475,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return cg;
+                    return _scsiFormatUnit;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    cg = value;
+                    _scsiFormatUnit = value;
                 }
             }
 
@@ -489,30 +489,30 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ch;
+                    return _erasureStatus;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    ch = value;
+                    _erasureStatus = value;
                 }
             }
 
             /// <summary>
             /// These counts are strings, so a caller can store empty or non-numeric text. They must
-            /// be parsed before they can be totalled or compared.
+            /// _notes parsed before they can _notes totalled or compared.
             /// </summary>
             public string FilesProcessed
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ci;
+                    return _filesProcessed;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    ci = value;
+                    _filesProcessed = value;
                 }
             }
 
@@ -521,12 +521,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return cj;
+                    return _foldersProcessed;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    cj = value;
+                    _foldersProcessed = value;
                 }
             }
 
@@ -535,12 +535,12 @@ namespace DataWipe
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ck;
+                    return _dataProcessed;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-                    ck = value;
+                    _dataProcessed = value;
                 }
             }
 
@@ -554,41 +554,41 @@ namespace DataWipe
             {
                 // Add any new backing field to this list; otherwise its property returns null
                 // until it is first set.
-                bb = string.Empty;
-                bc = string.Empty;
-                bd = string.Empty;
-                be = string.Empty;
-                bf = string.Empty;
-                bg = string.Empty;
-                bh = string.Empty;
-                bi = string.Empty;
-                bj = string.Empty;
-                bk = string.Empty;
-                bl = string.Empty;
-                bm = string.Empty;
-                bn = string.Empty;
-                bo = string.Empty;
-                bp = string.Empty;
-                bq = string.Empty;
-                br = string.Empty;
-                bs = string.Empty;
+                _availability = string.Empty;
+                _license = string.Empty;
+                _evidenceType = string.Empty;
+                _notes = string.Empty;
+                _hashAlgorithm = string.Empty;
+                _location = string.Empty;
+                _diskName = string.Empty;
+                _sourcePath = string.Empty;
+                _comments = string.Empty;
+                _capacity = string.Empty;
+                _volume = string.Empty;
+                _find = string.Empty;
+                _end = string.Empty;
+                _computer = string.Empty;
+                _connection = string.Empty;
+                _partitions = string.Empty;
+                _driveLetter = string.Empty;
+                _wipeStartDate = string.Empty;
                 bt = string.Empty;
                 bu = string.Empty;
                 bv = string.Empty;
-                bw = string.Empty;
-                bx = string.Empty;
-                bz = string.Empty;
-                ca = string.Empty;
-                cb = string.Empty;
-                cc = string.Empty;
-                cd = string.Empty;
-                ce = string.Empty;
-                cf = string.Empty;
-                cg = string.Empty;
-                ch = string.Empty;
-                ci = string.Empty;
-                cj = string.Empty;
-                ck = string.Empty;
+                _remappedSectors = string.Empty;
+                _erasureStandard = string.Empty;
+                _erasureMethod = string.Empty;
+                _erasurePasses = string.Empty;
+                _erasedData = string.Empty;
+                _verifiedData = string.Empty;
+                _erasureStarted = string.Empty;
+                _erasureTime = string.Empty;
+                _errors = string.Empty;
+                _scsiFormatUnit = string.Empty;
+                _erasureStatus = string.Empty;
+                _filesProcessed = string.Empty;
+                _foldersProcessed = string.Empty;
+                _dataProcessed = string.Empty;
             }
         }
     }

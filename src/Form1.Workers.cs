@@ -80,8 +80,8 @@ namespace DataWipe
         /// </summary>
         private void LogReport(WipeReportData report)
         {
-            Directory.CreateDirectory(DirPaths.Combine);
-            reportPath = Path.Combine(DirPaths.Combine, "report " + wipestartdate.ToString("yyyy-MM-dd HH-mm-ss") + ".html");
+            Directory.CreateDirectory(DirPaths.ReportsFolder);
+            reportPath = Path.Combine(DirPaths.ReportsFolder, "report " + wipestartdate.ToString("yyyy-MM-dd HH-mm-ss") + ".html");
             File.WriteAllText(reportPath, "<html><head><meta charset=\"utf-8\"><title>" + productName + "</title></head><body><h1>Data erasure report</h1><table>\n");
             GenerateWipeReport(report);
             File.AppendAllText(reportPath, "</table></body></html>\n");
@@ -146,7 +146,7 @@ namespace DataWipe
             long written = result == FileWipe.EWipeResult.Success ? size : tracker.lastWrittenBytes;
             LogReport(BuildPhysicalDiskReport(size, 512, (written + 511) / 512, 0,
                 result == FileWipe.EWipeResult.Success || result == FileWipe.EWipeResult.Aborted ? 0 : 1, "", wipestartdate, DateTime.Now, result != FileWipe.EWipeResult.Success));
-            tracker.WipeFinished();
+            tracker.RestoreControlsAfterWipe();
         }
     }
 }

@@ -17,22 +17,22 @@ namespace DataWipe
             bool result;
             try
             {
-                var text = (string)Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-                text = text + Path.DirectorySeparatorChar + "ZyraHelper";
-                if (!Directory.Exists(text))
+                var logFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                logFolder = logFolder + Path.DirectorySeparatorChar + "ZyraHelper";
+                if (!Directory.Exists(logFolder))
                 {
-                    Directory.CreateDirectory(text);
+                    Directory.CreateDirectory(logFolder);
                 }
 
-                var text2 = text + Path.DirectorySeparatorChar + "ZyraHelper.log";
-                var fileStream = new FileStream(text2, FileMode.Append, FileAccess.Write);
+                var logFile = logFolder + Path.DirectorySeparatorChar + "ZyraHelper.log";
+                var fileStream = new FileStream(logFile, FileMode.Append, FileAccess.Write);
                 var streamWriter = new StreamWriter(fileStream);
                 streamWriter.WriteLine(strMessage);
                 streamWriter.WriteLine();
                 streamWriter.Close();
                 // Set only after a successful write, so logPath stays unset until the first
                 // message has been written.
-                Variables.logPath = text2;
+                Variables.logPath = logFile;
                 result = true;
             }
             catch (Exception)
@@ -49,12 +49,12 @@ namespace DataWipe
             bool result;
             try
             {
-                var text = (string)Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                var errorLogFile = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 // The error file has no extension and sits inside the ZyraHelper folder. This
                 // method never creates that folder, so it returns false until WriteLog has run
                 // once.
-                text = text + Path.DirectorySeparatorChar + "ZyraHelper" + Path.DirectorySeparatorChar + "ZyraHelper Logs";
-                var fileStream = new FileStream(text, FileMode.Append, FileAccess.Write);
+                errorLogFile = errorLogFile + Path.DirectorySeparatorChar + "ZyraHelper" + Path.DirectorySeparatorChar + "ZyraHelper Logs";
+                var fileStream = new FileStream(errorLogFile, FileMode.Append, FileAccess.Write);
                 var streamWriter = new StreamWriter(fileStream);
                 // Each entry is stamped with local time in the current culture's format and
                 // followed by a blank line.

@@ -42,7 +42,7 @@ namespace DataWipe
             { "lic_trial", "Trial" },
         };
 
-        public static string formatCulrure = "yyyy-MM-dd ";
+        public static string DateFormat = "yyyy-MM-dd ";
 
         public static string TimeFormat = "HH:mm:ss";
 

@@ -138,7 +138,7 @@ namespace DataWipe.Tests
             string work = TempFolder();
             string date = Path.GetFileName(work);
             string previous = Environment.CurrentDirectory;
-            Directory.CreateDirectory(Path.Combine(DirPaths.Combine, date));
+            Directory.CreateDirectory(Path.Combine(DirPaths.ReportsFolder, date));
             Environment.CurrentDirectory = work;
             try
             {
@@ -166,7 +166,7 @@ namespace DataWipe.Tests
             finally
             {
                 Environment.CurrentDirectory = previous;
-                Directory.Delete(Path.Combine(DirPaths.Combine, date), true);
+                Directory.Delete(Path.Combine(DirPaths.ReportsFolder, date), true);
             }
         }
     }
