@@ -447,8 +447,8 @@ namespace DataWipe
             checked
             {
                 int iPatternIndex = 0;
-                // Copy the pattern cyclically; iPatternIndex wraps to 0 after the last pattern byte. When
-                // the length was not fitted, the final copy may be cut short.
+                // Copy the pattern cyclically; iPatternIndex wraps to 0 after the last pattern byte.
+                // When the length was not fitted, the final copy may be cut short.
                 for (int iBufferIndex = 0; iBufferIndex <= _Buffer.Length - 1; ++iBufferIndex)
                 {
                     _Buffer[iBufferIndex] = bytes[iPatternIndex];

@@ -13,7 +13,7 @@ namespace DataWipe
         /// </summary>
         public int GetUserDefinedExt()
         {
-            int num = 0;
+            int result = 0;
             try
             {
                 this.bAllExtFlag = false;
@@ -25,15 +25,15 @@ namespace DataWipe
                     // already taken are not cut off; the next IndexOf("*.") simply finds the
                     // following mask.
                     mask = mask.Substring(index + 1);
-                    int num2 = mask.IndexOf(";");
-                    if (num2 != -1)
+                    int separatorIndex = mask.IndexOf(";");
+                    if (separatorIndex != -1)
                     {
-                        string str = mask.Substring(0, num2);
+                        string extension = mask.Substring(0, separatorIndex);
                         // A wildcard inside an extension, as in "*.*", means every file, so
                         // parsing stops and bAllExtFlag is set.
-                        if (str.IndexOf("*") == -1)
+                        if (extension.IndexOf("*") == -1)
                         {
-                            this.UserExtList.Add(str);
+                            this.UserExtList.Add(extension);
                         }
                         else
                         {
@@ -56,9 +56,9 @@ namespace DataWipe
             catch (Exception ex)
             {
                 Log.WriteErrorLog("image extension error: " + ex);
-                num = 1;
+                result = 1;
             }
-            return num;
+            return result;
         }
 
         private void backButton_Click(object sender, EventArgs e)

@@ -14,11 +14,11 @@ namespace DataWipe
         /// Walks every descendant and appends matches to the shared static list without clearing
         /// it. Files need image index 2, folders need 1.
         /// </summary>
-        public void getcheckedNodes(TreeNode nn)
+        public void getcheckedNodes(TreeNode parentNode)
         {
             try
             {
-                foreach (TreeNode n in nn.Nodes)
+                foreach (TreeNode n in parentNode.Nodes)
                 {
                     if (n.Checked)
                     {

@@ -62,7 +62,7 @@ namespace DataWipe
             Form1.selectedFiles = Form1.selectedFiles.Distinct<TreeNode>().ToList<TreeNode>();
             if (Form1.selectedFiles.Count != 0)
             {
-                // Invoke runs showSelectedFiles on the UI thread and waits for it to finish before
+                // Invoke runs ShowWipeOptionsTab on the UI thread and waits for it to finish before
                 // this worker returns.
                 this.Invoke(new Action(this.ShowWipeOptionsTab));
                 return;
@@ -82,8 +82,8 @@ namespace DataWipe
             }
             try
             {
-                object value = registryKey.GetValue("WipeOption");
-                string a = string.Empty;
+                object value = registryKey.GetValue(Variables.regvalue);
+                string optionName = string.Empty;
                 // A missing or empty value falls back to the first option.
                 bool noValue = value == null || value.ToString() == "";
                 if (noValue)
@@ -93,80 +93,80 @@ namespace DataWipe
                 }
                 // checkBox1_CheckedChanged stores radioButtonN as the number N, which names
                 // "OptionN" here; anything else leaves the current selection unchanged.
-                a = "Option" + value.ToString().Trim();
-                if (a == "Option1")
+                optionName = "Option" + value.ToString().Trim();
+                if (optionName == "Option1")
                 {
                     this.radioButton1.Checked = true;
                 }
-                else if (a == "Option2")
+                else if (optionName == "Option2")
                 {
                     this.radioButton2.Checked = true;
                 }
-                else if (a == "Option3")
+                else if (optionName == "Option3")
                 {
                     this.radioButton3.Checked = true;
                 }
-                else if (a == "Option4")
+                else if (optionName == "Option4")
                 {
                     this.radioButton4.Checked = true;
                 }
-                else if (a == "Option5")
+                else if (optionName == "Option5")
                 {
                     this.radioButton5.Checked = true;
                 }
-                else if (a == "Option6")
+                else if (optionName == "Option6")
                 {
                     this.radioButton6.Checked = true;
                 }
-                else if (a == "Option7")
+                else if (optionName == "Option7")
                 {
                     this.radioButton7.Checked = true;
                 }
-                else if (a == "Option8")
+                else if (optionName == "Option8")
                 {
                     this.radioButton8.Checked = true;
                 }
-                else if (a == "Option9")
+                else if (optionName == "Option9")
                 {
                     this.radioButton9.Checked = true;
                 }
-                else if (a == "Option10")
+                else if (optionName == "Option10")
                 {
                     this.radioButton10.Checked = true;
                 }
-                else if (a == "Option11")
+                else if (optionName == "Option11")
                 {
                     this.radioButton11.Checked = true;
                 }
-                else if (a == "Option12")
+                else if (optionName == "Option12")
                 {
                     this.radioButton12.Checked = true;
                 }
-                else if (a == "Option13")
+                else if (optionName == "Option13")
                 {
                     this.radioButton13.Checked = true;
                 }
-                else if (a == "Option14")
+                else if (optionName == "Option14")
                 {
                     this.radioButton14.Checked = true;
                 }
-                else if (a == "Option15")
+                else if (optionName == "Option15")
                 {
                     this.radioButton15.Checked = true;
                 }
-                else if (a == "Option16")
+                else if (optionName == "Option16")
                 {
                     this.radioButton16.Checked = true;
                 }
-                else if (a == "Option17")
+                else if (optionName == "Option17")
                 {
                     this.radioButton17.Checked = true;
                 }
-                else if (a == "Option18")
+                else if (optionName == "Option18")
                 {
                     this.radioButton18.Checked = true;
                 }
-                else if (a == "Option19")
+                else if (optionName == "Option19")
                 {
                     this.radioButton19.Checked = true;
                 }
@@ -194,7 +194,7 @@ namespace DataWipe
             }
             try
             {
-                object supervisor = registryKey.GetValue("SupervisorName");
+                object supervisor = registryKey.GetValue(Variables.prossupname);
                 // A missing value leaves the text box as it was rather than clearing it.
                 if (supervisor != null)
                 {
@@ -206,7 +206,7 @@ namespace DataWipe
             }
             try
             {
-                object operatorName = registryKey.GetValue("OperatorName");
+                object operatorName = registryKey.GetValue(Variables.prooptname);
                 if (operatorName != null)
                 {
                     this.optName.Text = operatorName.ToString().Trim();
@@ -217,7 +217,7 @@ namespace DataWipe
             }
             try
             {
-                object organization = registryKey.GetValue("OrganizationName");
+                object organization = registryKey.GetValue(Variables.proforgname);
                 if (organization != null)
                 {
                     this.orgName.Text = organization.ToString().Trim();

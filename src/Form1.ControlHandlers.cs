@@ -183,36 +183,36 @@ namespace DataWipe
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateProfile_Click(object sender, EventArgs e)
         {
-            RegistryKey ss;
-            ss = Registry.ClassesRoot.OpenSubKey(Variables.regcode, true);
-            if (ss != null)
+            RegistryKey key;
+            key = Registry.ClassesRoot.OpenSubKey(Variables.regcode, true);
+            if (key != null)
             {
                 // Each field is written before the next one is checked. An empty later field
                 // therefore stops the save and leaves the earlier fields already stored.
                 if (optName.Text == string.Empty)
                 {
                     MessageBox.Show("Organization name cannot be empty", productName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    ss.Close();
+                    key.Close();
                     return;
                 }
-                ss.SetValue(Variables.prooptname, optName.Text);
+                key.SetValue(Variables.prooptname, optName.Text);
                 if (supvName.Text == string.Empty)
                 {
                     MessageBox.Show("Organization name cannot be empty", productName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    ss.Close();
+                    key.Close();
                     return;
                 }
-                ss.SetValue(Variables.prossupname, supvName.Text);
+                key.SetValue(Variables.prossupname, supvName.Text);
                 if (orgName.Text == string.Empty)
                 {
                     MessageBox.Show("Organization name cannot be empty", productName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    ss.Close();
+                    key.Close();
                     return;
                 }
-                ss.SetValue(Variables.proforgname, orgName.Text);
+                key.SetValue(Variables.proforgname, orgName.Text);
                 // Reached only when all three fields were saved.
                 profileAdd.Checked = false;
-                ss.Close();
+                key.Close();
                 return;            
             }
         }
@@ -220,17 +220,17 @@ namespace DataWipe
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CopyReportTemplate(string date)
         {
-            string str;
+            string templatePath;
             // Relative path, resolved against the current working directory rather than the
             // executable's folder.
-            str = "Report_Template.docx";
+            templatePath = "Report_Template.docx";
             reportPath = Path.Combine(DirPaths.ReportsFolder, date, "Data Erasure Certificate_HDD File Paths.docx");
             try
             {
                 // File.Copy does not overwrite. If a report already exists for this date, or the
                 // template or folder is missing, the failure reaches the caller, which must not
                 // go on to edit a report that was not made; an existing file is left unchanged.
-                File.Copy(str, reportPath);
+                File.Copy(templatePath, reportPath);
             }
             catch
             {
@@ -254,10 +254,10 @@ namespace DataWipe
                             continue;
                         using (Stream stream = entry.Open())
                         {
-                            string @string = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
-                            byte[] array = Encoding.UTF8.GetBytes(@string.Replace(oldstring, newstring));
+                            string xml = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
+                            byte[] bytes = Encoding.UTF8.GetBytes(xml.Replace(oldstring, newstring));
                             stream.SetLength(0);
-                            stream.Write(array, 0, array.Length);
+                            stream.Write(bytes, 0, bytes.Length);
                         }
                     }
                 }
@@ -309,18 +309,18 @@ namespace DataWipe
         {
             // Stores the size from before the grow so MouseLeave can restore it. For example,
             // 90x30 grows to 95x35 and returns to 90x30.
-            this.w = this.nextbutton.Size.Width;
-            this.h = this.nextbutton.Size.Height;
+            this.nextButtonWidth = this.nextbutton.Size.Width;
+            this.nextButtonHeight = this.nextbutton.Size.Height;
             // Enter and Leave must come in pairs. A second Enter without a Leave would store the
             // already-grown size, and the button would keep growing.
-            this.nextbutton.Size = new Size(this.w + 5, this.h + 5);
+            this.nextbutton.Size = new Size(this.nextButtonWidth + 5, this.nextButtonHeight + 5);
             return;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void nextbutton_MouseLeave(object sender, EventArgs e)
         {
-            this.nextbutton.Size = new Size(this.w, this.h);
+            this.nextbutton.Size = new Size(this.nextButtonWidth, this.nextButtonHeight);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -328,22 +328,22 @@ namespace DataWipe
         {
             // Same grow-and-restore scheme as nextbutton, with separate fields so the two buttons
             // do not overwrite each other's stored size.
-            this.w1 = this.backButton.Size.Width;
-            this.h1 = this.backButton.Size.Height;
-            this.backButton.Size = new Size(this.w1 + 5, this.h1 + 5);
+            this.backButtonWidth = this.backButton.Size.Width;
+            this.backButtonHeight = this.backButton.Size.Height;
+            this.backButton.Size = new Size(this.backButtonWidth + 5, this.backButtonHeight + 5);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backButton_MouseLeave(object sender, EventArgs e)
         {                    
-            this.backButton.Size = new Size(this.w1, this.h1);     
+            this.backButton.Size = new Size(this.backButtonWidth, this.backButtonHeight);     
         }
      
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void diskList_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string config;
-            config = "";
+            string driveLetters;
+            driveLetters = "";
             // Anything other than a PhysicalDiskItem, including no selection, gives null and
             // clears the details text.
             this.selectedPhysicalDisk = (this.diskList.SelectedItem as PhysicalDiskItem);
@@ -352,7 +352,7 @@ namespace DataWipe
                 if (this.selectedPhysicalDisk.DriveLetters.Count > 0)
                 {
                     // Each logical disk is shown through its ToString, separated by ", ".
-                    config = string.Join(", ", this.selectedPhysicalDisk.DriveLetters);
+                    driveLetters = string.Join(", ", this.selectedPhysicalDisk.DriveLetters);
                 }
                 // Produces Model:\Serial:\Size:\Disks. With no logical disks the text ends in a
                 // trailing ":\".
@@ -364,7 +364,7 @@ namespace DataWipe
                     ":\\",
                     this.selectedPhysicalDisk.SizeText,
                     ":\\",
-                    config
+                    driveLetters
                 });
                 return;
             }

@@ -16,10 +16,10 @@ namespace DataWipe
             {
                 // The selection is remembered by DeviceId, so after a refresh the same disk is
                 // selected again.
-                string selectedItem = null;
+                string selectedDeviceId = null;
                 if (diskList.SelectedItem is PhysicalDiskItem current)
                 {
-                    selectedItem = current.DeviceId;
+                    selectedDeviceId = current.DeviceId;
                 }
 
                 // Keeps only the text before the first backslash, e.g. "C:\Windows" gives "C:".
@@ -27,23 +27,23 @@ namespace DataWipe
 
                 // Disk enumeration runs off the UI thread, and the list is filled after the await
                 // returns.
-                List<PhysicalDiskItem> sList = await Task.Run(() => GetPhysicalDisks(windowsDrive));
+                List<PhysicalDiskItem> disks = await Task.Run(() => GetPhysicalDisks(windowsDrive));
                 diskList.BeginUpdate();
                 try
                 {
                     diskList.Items.Clear();
-                    foreach (var item in sList)
+                    foreach (var item in disks)
                     {
                         diskList.Items.Add(item);
                     }
 
                     int selectedIndex = -1;
-                    if (!string.IsNullOrEmpty(selectedItem))
+                    if (!string.IsNullOrEmpty(selectedDeviceId))
                     {
                         for (int i = 0; i < diskList.Items.Count; i++)
                         {
-                            if (diskList.Items[i] is PhysicalDiskItem drive &&
-                                string.Equals(drive.DeviceId, selectedItem, StringComparison.OrdinalIgnoreCase))
+                            if (diskList.Items[i] is PhysicalDiskItem listedDisk &&
+                                string.Equals(listedDisk.DeviceId, selectedDeviceId, StringComparison.OrdinalIgnoreCase))
                             {
                                 selectedIndex = i;
                                 break;
@@ -90,10 +90,10 @@ namespace DataWipe
             }).Invoke();
         }
 
-        void handleFiles2(string text3, long fileSizeOnDisk) =>
+        void handleFiles(string time, long fileSizeOnDisk) =>
             new Action(() =>
             {
-                updateFormatStatus(text3, fileSizeOnDisk);
+                updateFormatStatus(time, fileSizeOnDisk);
             }).Invoke();
     }
 }

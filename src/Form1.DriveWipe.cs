@@ -14,10 +14,10 @@ namespace DataWipe
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void StartDriveWiping()
         {
-            long On = 0;
+            long writtenSize = 0;
             DateTime dtStart, dtEnd;
-            string sCurrentFile;
-            FileStream putFile = null;
+            string sFillFile;
+            FileStream fillStream = null;
             TimeSpan timeSpent;
             int progressCounter = 0;
 
@@ -26,7 +26,7 @@ namespace DataWipe
             driveSectorSize = 512; // assuming the sector size is equal to 512 bytes
             driveErasedSectors = 0;
             driveWipeErrors = 0;
-            On = 0;
+            writtenSize = 0;
             try
             {
                 string drivePath = drive;
@@ -47,10 +47,10 @@ namespace DataWipe
                 }
 
                 //the wipe file is created in the root of the drive under a random name
-                string randomName = RandomDrives(8);
+                string randomName = RandomFileName(8);
                 // All backslashes are removed before one is added, so "D:\" becomes "D:\" followed
                 // by the random name.
-                sCurrentFile = drivePath.Replace(@"\", "") + @"\" + randomName;
+                sFillFile = drivePath.Replace(@"\", "") + @"\" + randomName;
 
                 progressCounter = 0;
                 try
@@ -58,8 +58,8 @@ namespace DataWipe
                     long fileSizeOnDisk;
                     string elapsedTime;
 
-                    putFile = File.Create(sCurrentFile);
-                    fileSizeOnDisk = GetFileSizeOnDisk(sCurrentFile);
+                    fillStream = File.Create(sFillFile);
+                    fileSizeOnDisk = GetFileSizeOnDisk(sFillFile);
                     dtEnd = DateTime.Now;
                     elapsedTime = $@"{(int)dtEnd.Subtract(dtStart).TotalHours:00}:{dtEnd.Subtract(dtStart):mm\:ss}";
                     BeginInvoke(new Action(
@@ -77,27 +77,27 @@ namespace DataWipe
                             //if user press Stop to break the loop
                             if (stopFlag)
                             {
-                                On = GetFileSizeOnDisk(sCurrentFile);
+                                writtenSize = GetFileSizeOnDisk(sFillFile);
                                 break;
                             }
 
                             // A nonzero result counts one error and ends the loop. The stream is
-                            // passed by ref, so WriteChunk can replace the one closed below.
-                            if (fileWipe.WipeStream(ref putFile) != 0)
+                            // passed by ref, so WipeStream can replace the one closed below.
+                            if (fileWipe.WipeStream(ref fillStream) != FileWipe.EWipeResult.Success)
                             {
-                                On = GetFileSizeOnDisk(sCurrentFile);
+                                writtenSize = GetFileSizeOnDisk(sFillFile);
                                 driveWipeErrors++;
                                 break;
                             }
 
-                            On = GetFileSizeOnDisk(sCurrentFile);
+                            writtenSize = GetFileSizeOnDisk(sFillFile);
                             //the UI is refreshed every 100 chunks
                             if (progressCounter == 100)
                             {
                                 // The counter runs from 0 to 100, so the display refreshes after
                                 // every 101 successful chunks.
                                 progressCounter = 0;
-                                fileSizeOnDisk = On;
+                                fileSizeOnDisk = writtenSize;
                                 dtEnd = DateTime.Now;
                                 elapsedTime = $@"{(int)dtEnd.Subtract(dtStart).TotalHours:00}:{dtEnd.Subtract(dtStart):mm\:ss}";
                                 // The lambda reads fileSizeOnDisk and elapsedTime when the UI
@@ -120,7 +120,7 @@ namespace DataWipe
                             // A thrown write also counts one error and ends the loop, and the
                             // closing, measuring and deleting below still run.
                             driveWipeErrors++;
-                            On = GetFileSizeOnDisk(sCurrentFile);
+                            writtenSize = GetFileSizeOnDisk(sFillFile);
                             break;
                         }
                     }
@@ -130,7 +130,7 @@ namespace DataWipe
                     try
                     {
                         //close the file stream if it has been openned
-                        putFile.Close();
+                        fillStream.Close();
                     }
                     catch
                     {
@@ -138,13 +138,13 @@ namespace DataWipe
 
                     try
                     {
-                        fileSizeOnDisk = GetFileSizeOnDisk(sCurrentFile);
-                        On = fileSizeOnDisk;
+                        fileSizeOnDisk = GetFileSizeOnDisk(sFillFile);
+                        writtenSize = fileSizeOnDisk;
                         totalByteSize = spaceToWipe;
                         driveSectorSize = 512;
                         // A stop or a failed chunk ends the fill early: only what was written counts.
                         if (stopFlag || driveWipeErrors > 0)
-                            driveErasedSectors = (On + driveSectorSize - 1) / driveSectorSize;
+                            driveErasedSectors = (writtenSize + driveSectorSize - 1) / driveSectorSize;
                         else
                             driveErasedSectors = (spaceToWipe + driveSectorSize - 1) / driveSectorSize;
                         dtEnd = DateTime.Now;
@@ -159,7 +159,7 @@ namespace DataWipe
                     try
                     {
                         // A failed delete leaves the filled file on the drive and counts one error.
-                        File.Delete(sCurrentFile);
+                        File.Delete(sFillFile);
                     }
                     catch
                     {
@@ -173,8 +173,7 @@ namespace DataWipe
                         summary = "Time taken: " + elapsedTime;
                         Log.WriteLog(summary);
                         //convert the bytes to human readable formats (GB,MB)
-                        string tTotal = FormatBytes(fileSizeOnDisk);
-                        summary = "Data written: " + tTotal;
+                        summary = "Data written: " + FormatBytes(fileSizeOnDisk);
                         Log.WriteLog(summary);
                     }
                     catch
@@ -222,14 +221,13 @@ namespace DataWipe
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void updateFileprogressstatus(int count, string stringfile)
+        private void updateFileprogressstatus(int count, string fileName)
         {
             // Touches controls directly, so it must be called on the UI thread.
             try
             {
 
                 progressBar.Visible = true;
-                string stext = string.Empty;
                 // -1, 0 and -2 are status codes, and any other count shows the file name followed
                 // by " #" and the count.
                 if (count == -1)
@@ -249,8 +247,7 @@ namespace DataWipe
                     return;
                 }
                 this.convertingText.Visible = true;
-                stext = string.Concat(stext, stringfile, " #", count.ToString(), "\r");
-                convertingText.Text = stext;
+                convertingText.Text = string.Concat(fileName, " #", count.ToString(), "\r");
             }
             catch (Exception ex)
             {
@@ -271,8 +268,7 @@ namespace DataWipe
                 this.totalFilesEdit.Text = this.fileCount.ToString();
                 this.totalBytes.Visible = true;
                 this.totalBytesEdit.Visible = true;
-                string toScreen = FormatBytes(this.totalByteSize);
-                this.totalBytesEdit.Text = toScreen;
+                this.totalBytesEdit.Text = FormatBytes(this.totalByteSize);
                 selectedDriveEdit.Visible = false;
                 selectedDriveLabel.Visible = false;
 

@@ -23,7 +23,7 @@ namespace DataWipe
             fileCount = 0;
             totalCount = 0;
             long plannedCount = 0;
-            long byteSize = 0;
+            long plannedBytes = 0;
             foreach (TreeNode item in selectedFiles)
             {
                 try
@@ -32,7 +32,7 @@ namespace DataWipe
                     {
                         FileInfo fi = new FileInfo(item.Tag.ToString());
                         plannedCount++;
-                        byteSize += fi.Length;
+                        plannedBytes += fi.Length;
                         continue;
                     }
                     if (item.ImageIndex == 1)
@@ -48,7 +48,7 @@ namespace DataWipe
                             {
                                 FileInfo fi = new FileInfo(file);
                                 plannedCount++;
-                                byteSize += fi.Length;
+                                plannedBytes += fi.Length;
                             }
                             catch
                             {
@@ -68,13 +68,13 @@ namespace DataWipe
             {
                 if (item.ImageIndex == 2)
                 {
-                    long fileInfo = 0;
+                    long fileSize = 0;
                     totalCount = selectedFiles.Count;
                     try
                     {
                         // The size is read before wiping because the file no longer exists
                         // afterwards. If the read fails, the size stays 0.
-                        fileInfo = new FileInfo(item.Tag.ToString()).Length;
+                        fileSize = new FileInfo(item.Tag.ToString()).Length;
                     }
                     catch
                     {
@@ -93,7 +93,7 @@ namespace DataWipe
                         }
                         // 5242880 is 5 × 1024 × 1024 bytes. Larger files are skipped without being
                         // logged or counted as failed.
-                        if (fileInfo > 5242880)
+                        if (fileSize > 5242880)
                         {
                             continue;
                         }
@@ -127,7 +127,7 @@ namespace DataWipe
                         Log.WriteLog("Файл удалён.");
                         // This adds the size read before the wipe, because the path is gone once
                         // the wipe succeeds.
-                        totalByteSize += fileInfo;
+                        totalByteSize += fileSize;
                         Invoke(new Action(() => progressBar.Value = 0));
                     }
                     else
@@ -159,10 +159,10 @@ namespace DataWipe
                     for (int i = 0; i < filesInFolder.Length; i++)
                     {
                         string file = filesInFolder[i];
-                        long fileInfo = 0;
+                        long fileSize = 0;
                         try
                         {
-                            fileInfo = new FileInfo(file).Length;
+                            fileSize = new FileInfo(file).Length;
                         }
                         catch
                         {
@@ -179,7 +179,7 @@ namespace DataWipe
                                 // the same limit on its first file.
                                 break;
                             }
-                            if (fileInfo > 5242880)
+                            if (fileSize > 5242880)
                             {
                                 continue;
                             }
@@ -208,7 +208,7 @@ namespace DataWipe
                             wipedInFolder++;
                             Invoke(new Action(() => currentFileEditLabel.Text = item.Text));
                             Log.WriteLog("Файл удалён.");
-                            totalByteSize += fileInfo;
+                            totalByteSize += fileSize;
                             Invoke(new Action(() => progressBar.Value = 0));
                         }
                         else
@@ -241,7 +241,7 @@ namespace DataWipe
             }
 
             DateTime wipeEndDate = DateTime.Now;
-            WipeReportData report = BuildFilesFoldersReport(totalByteSize, fileCount, plannedCount, byteSize, fileCount, failedCount, wipestartdate, wipeEndDate, stopFlag);
+            WipeReportData report = BuildFilesFoldersReport(totalByteSize, fileCount, plannedCount, plannedBytes, fileCount, failedCount, wipestartdate, wipeEndDate, stopFlag);
             LogReport(report);
             string message = string.Empty;
             if (stopFlag == true)

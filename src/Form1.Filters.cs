@@ -17,13 +17,13 @@ namespace DataWipe
         /// Check directory for files
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool checkDirFiles(string dir, bool flag=true)
+        public static bool checkDirFiles(string dir, bool notExistResult=true)
         {
             // A missing directory counts as neither empty nor non-empty. The caller chooses the
-            // result through flag, which defaults to true.
+            // result through notExistResult, which defaults to true.
             if (!Directory.Exists(dir))
             {
-                return flag;
+                return notExistResult;
             }
             // Returns true only when the directory holds no files. Only the first entry is
             // requested, so a large directory is never listed in full. The using block disposes
@@ -125,108 +125,108 @@ namespace DataWipe
         public string GetExportTypeString(string iExportType)
         {
             // An unknown name returns this text and leaves WipeMethod unchanged.
-            string str = "[ExportType]";
+            string methodName = "[ExportType]";
             switch (iExportType)
             {
                 // Besides returning the name, each case sets the overwrite method that fileWipe
                 // uses.
                 case "[Zero]":
-                    str = "[Zero]";
+                    methodName = "[Zero]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.Zero;
                     break;
 
                 case "[Random]":
-                    str = "[Random]";
+                    methodName = "[Random]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.Random;
                     break;
 
                 case "[WipeFileSimple]":
-                    str = "[WipeFileSimple]";
+                    methodName = "[WipeFileSimple]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.WipeFileSimple;
                     break;
 
                 case "[ZeroRandom]":
-                    str = "[ZeroRandom]";
+                    methodName = "[ZeroRandom]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.ZeroRandom;
                     break;
 
                 case "[RandomZero]":
-                    str = "[RandomZero]";
+                    methodName = "[RandomZero]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.RandomZero;
                     break;
 
                 case "[WipeFileMedium]":
-                    str = "[WipeFileMedium]";
+                    methodName = "[WipeFileMedium]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.WipeFileMedium;
                     break;
 
                 case "[NAVSO_MFM]":
-                    str = "[NAVSO_MFM]";
+                    methodName = "[NAVSO_MFM]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.NAVSO_MFM;
                     break;
 
                 case "[NAVSO_RLL]":
-                    str = "[NAVSO_RLL]";
+                    methodName = "[NAVSO_RLL]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.NAVSO_RLL;
                     break;
 
                 case "[DoD_USAF]":
-                    str = "[DoD_USAF]";
+                    methodName = "[DoD_USAF]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.DoD_USAF;
                     break;
 
                 case "[MSCipher]":
-                    str = "[MSCipher]";
+                    methodName = "[MSCipher]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.MSCipher;
                     break;
 
                 case "[BitToggle]":
-                    str = "[BitToggle]";
+                    methodName = "[BitToggle]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.BitToggle;
                     break;
 
                 case "[WipeFileSecure]":
-                    str = "[WipeFileSecure]";
+                    methodName = "[WipeFileSecure]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.WipeFileSecure;
                     break;
 
                 case "[NATO]":
-                    str = "[NATO]";
+                    methodName = "[NATO]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.NATO;
                     break;
 
                 case "[PeterGutmann]":
-                    str = "[PeterGutmann]";
+                    methodName = "[PeterGutmann]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.PeterGutmann;
                     break;
 
                 // The numbered variants reuse the overwrite method of their base name.
                 case "[ZeroRandom 2]":
-                    str = "[ZeroRandom 2]";
+                    methodName = "[ZeroRandom 2]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.ZeroRandom;
                     break;
 
                 case "[RandomZero 2]":
-                    str = "[RandomZero 2]";
+                    methodName = "[RandomZero 2]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.RandomZero;
                     break;
 
                 case "[DoD_USAF 2]":
-                    str = "[DoD_USAF 2]";
+                    methodName = "[DoD_USAF 2]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.DoD_USAF;
                     break;
 
                 case "[DoD_USAF 3]":
-                    str = "[DoD_USAF 3]";
+                    methodName = "[DoD_USAF 3]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.DoD_USAF;
                     break;
 
                 case "[BSchneier]":
-                    str = "[BSchneier]";
+                    methodName = "[BSchneier]";
                     fileWipe.WipeMethod = FileWipe.EWipeMethod.BSchneier;
                     break;
             }
-            return str;
+            return methodName;
         }
 
         /// <summary>

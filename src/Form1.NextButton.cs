@@ -157,13 +157,13 @@ namespace DataWipe
                         drive = driveList.SelectedItem.ToString();
                         DriveInformation = new DriveInfo(drive);
 
-                        int wipeOptionDetails = wipeOptionList.SelectedIndex;
-                        if (wipeOptionDetails == 0)
+                        int wipeOptionIndex = wipeOptionList.SelectedIndex;
+                        if (wipeOptionIndex == 0)
                         {
                             spaceToWipe = DriveInformation.AvailableFreeSpace;
                             totalFormat = false;
                         }
-                        else if (wipeOptionDetails == 1)
+                        else if (wipeOptionIndex == 1)
                         {
                             spaceToWipe = DriveInformation.TotalSize;
                             totalFormat = true;

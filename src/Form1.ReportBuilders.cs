@@ -77,7 +77,7 @@ namespace DataWipe
             data.Transport = (!string.IsNullOrWhiteSpace(iface) && iface != "-") ? iface : "Unknown";
             // Drive-letter values are written first as fallbacks. If the first selected item has a
             // tag, its own disk details replace them, with "-" rather than the volume serial when
-            // no serial is found. Only Serial and Interface are reset on an exception, so DiskType
+            // no serial is found. Only Serial and Interface are reset on an exception, so DiskModel
             // keeps whatever was last assigned.
             try
             {

@@ -163,7 +163,7 @@ namespace DataWipe
             report.ErasureTime = $@"{(int)(endTime - startTime).TotalHours:00}:{endTime - startTime:mm\:ss}";
             report.Errors = errors.ToString();
             report.ScsiFormatUnit = scsiFormatUnitStatus;
-            // The standard name is derived from the pass count text, so PassesMade must be set
+            // The standard name is derived from the pass count text, so ErasurePasses must be set
             // first.
             report.ErasureStandard = GetWipeStandardName(report.ErasurePasses);
             report.ErasureStatus = aborted ? "Aborted" : "Successfully wiped";

@@ -29,8 +29,8 @@ namespace DataWipe
                 selectedDriveEdit.Visible = true;
                 // The "c" format gives [d.]hh:mm:ss[.fffffff], so 1 day, 2 h, 3 min and 4 s shows
                 // as "1.02:03:04".
-                TimeSpan t = DateTime.Now - wipestartdate;
-                string timeString = t.ToString("c");
+                TimeSpan elapsed = DateTime.Now - wipestartdate;
+                string timeString = elapsed.ToString("c");
                 timeElapsed.Visible = true;
                 timeElapsedEdit.Visible = true;
                 timeElapsedEdit.Text = timeString;
@@ -44,9 +44,9 @@ namespace DataWipe
                 }
                 convertingText.Text = "2262" + currentPass + "10274" + totalPasses + "10264" + passName + "10264" + passPercent + "10286";
 
-                string wrote = FormatBytes(bytesWritten);
-                string dataType = FormatBytes(totalbytes);
-                spaceWipedEdit.Text = wrote + "10292" + dataType;
+                string writtenText = FormatBytes(bytesWritten);
+                string totalText = FormatBytes(totalbytes);
+                spaceWipedEdit.Text = writtenText + "10292" + totalText;
                 // ProgressBar.Value throws ArgumentOutOfRangeException outside Minimum..Maximum,
                 // so overallPercent is clamped first; with Maximum 100, a value of 105 shows as
                 // 100.
@@ -75,18 +75,17 @@ namespace DataWipe
                     totalBytesEdit.Visible = false;
                     convertingText.Visible = true;
 
-                    string s = FormatBytes(size);
-                    var dataType = "";
+                    string sizeText = FormatBytes(size);
+                    var modeText = "";
                     if (totalFormat)
                     {
-                        dataType = "10362";
+                        modeText = "10362";
                     }
                     else
                     {
-                        dataType = "10398";
+                        modeText = "10398";
                     }
-                    string title = drive + dataType + s;
-                    convertingText.Text = title;
+                    convertingText.Text = drive + modeText + sizeText;
                 }
 
                 selectedDriveLabel.Visible = true;
@@ -100,16 +99,14 @@ namespace DataWipe
                 if (size == -1)
                 {
                     convertingText.Visible = true;
-                    string title = "10444" + drive;
-                    convertingText.Text = title;
+                    convertingText.Text = "10444" + drive;
                 }
                 else
                 {
                     spaceWipedLabel.Visible = true;
                     spaceWipedEdit.Visible = true;
-                    string e = FormatBytes(spaceToWipe);
-                    string wrote = FormatBytes(size) + "10472" + e;
-                    spaceWipedEdit.Text = wrote;
+                    string totalText = FormatBytes(spaceToWipe);
+                    spaceWipedEdit.Text = FormatBytes(size) + "10472" + totalText;
                 }
             }
             catch { }
@@ -117,13 +114,13 @@ namespace DataWipe
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string RandomDrives(int v)
+        private string RandomFileName(int length)
         {
             const string chars = "10478";
-            // Each of the v characters is drawn independently from chars, so repeats can occur; v
-            // = 0 gives an empty string and a negative v throws.
-            return new string(Enumerable.Repeat(chars, v)
-              .Select(s => s[randomString.Next(s.Length)]).ToArray());
+            // Each of the length characters is drawn independently from chars, so repeats can
+            // occur; a length of 0 gives an empty string and a negative length throws.
+            return new string(Enumerable.Repeat(chars, length)
+              .Select(s => s[random.Next(s.Length)]).ToArray());
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void TreebgWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -135,18 +132,18 @@ namespace DataWipe
         private void FillTree()
         {
             // FillTree runs on the worker thread, so every control change goes through Invoke.
-            // Invoke waits for the delegate, so treeNode is read only after Add1 has run.
+            // Invoke waits for the delegate, so treeNode is read only after AddTreeNode has run.
             this.Invoke(new Action(ShowTreeViewWorker));
             string[] files = null;
             if (!selectingFiles)
             {
                 try
                 {
-                    treeView1.Invoke(new Add(Add1), null, Environment.MachineName, 0, 0);
+                    treeView1.Invoke(new Add(AddTreeNode), null, Environment.MachineName, 0, 0);
                     TreeNode folderNode = treeNode;
                     string srcFolder = ((string)this.Invoke(new Func<string>(() => sourcetxtBox.Text))).Trim();
                     files = Directory.GetFiles(srcFolder, "10554", SearchOption.TopDirectoryOnly);
-                    treeView1.Invoke(new Add(Add1), folderNode, srcFolder + "10564" + files.Length + "254", 1, 1);
+                    treeView1.Invoke(new Add(AddTreeNode), folderNode, srcFolder + "10564" + files.Length + "254", 1, 1);
                     folderNode = treeNode;
                     folderNode.Name = srcFolder;
                     gettreeData(srcFolder, folderNode);
@@ -162,7 +159,7 @@ namespace DataWipe
             }
 
             files = openfile.FileNames;
-            // An empty selection returns without calling EndTreeFill.
+            // An empty selection returns without calling TreeViewLoaded.
             if (files.Length == 0) return;
             // Only the first path is checked for a separator.
             if (files[0].LastIndexOf(Path.DirectorySeparatorChar) == -1)
@@ -172,25 +169,25 @@ namespace DataWipe
             }
 
             string folder = (string)this.Invoke(new Func<string>(() => sourcetxtBox.Text));
-            treeView1.Invoke(new Add(Add1), null, Environment.MachineName, 0, 0);
+            treeView1.Invoke(new Add(AddTreeNode), null, Environment.MachineName, 0, 0);
             TreeNode parent = treeNode;
             parent.Name = Environment.MachineName;
-            treeView1.Invoke(new Add(Add1), treeNode, folder, 1, 1);
+            treeView1.Invoke(new Add(AddTreeNode), treeNode, folder, 1, 1);
             parent = treeNode;
             parent.Name = folder;
             for (int i = 0; i < files.Length; i++)
             {
                 string fileName = files[i];
-                string node = string.Empty;
+                string nodeText = string.Empty;
                 int index = fileName.LastIndexOf(Path.DirectorySeparatorChar);
                 if (index != -1)
                 {
 
                     // The node text is the part after the last separator ("C:\a\b.txt" gives
                     // "b.txt"), while Tag below keeps the full path for the collectors.
-                    node = fileName.Substring(index + 1);
+                    nodeText = fileName.Substring(index + 1);
                 }
-                treeView1.Invoke(new Add(Add1), parent, node, 2, 2);
+                treeView1.Invoke(new Add(AddTreeNode), parent, nodeText, 2, 2);
                 treeNode.Tag = fileName;
             }
             this.Invoke(new Action(TreeViewLoaded));

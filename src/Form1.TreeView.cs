@@ -21,15 +21,15 @@ namespace DataWipe
             {
                 // Runs off the UI thread: every tree change goes through Invoke, and each folder
                 // has its own catch so that one unreadable folder skips only that branch.
-                string[] Dir = Directory.GetDirectories(source);
-                for (int v = 0; v < Dir.Length; v++)
+                string[] dirs = Directory.GetDirectories(source);
+                for (int v = 0; v < dirs.Length; v++)
                 {
-                    string dir = Dir[v];
+                    string dir = dirs[v];
                     try
                     {
-                        // Add1 sets treeNode during the synchronous Invoke; clearing it first
-                        // means a failed add leaves null, and the null dereference is caught so
-                        // the folder is skipped.
+                        // AddTreeNode sets treeNode during the synchronous Invoke; clearing it
+                        // first means a failed add leaves null, and the null dereference is caught
+                        // so the folder is skipped.
                         treeNode = null;
                         Action dm = () =>
                         {
@@ -44,30 +44,30 @@ namespace DataWipe
                         int iDirIndex = dir.LastIndexOf("\\") + 1;
                         string dirName = dir.Substring(iDirIndex);
                         string[] files = Directory.GetFiles(dir, "*", SearchOption.TopDirectoryOnly);
-                        int sub = this.gettreeImage(dirName, false);
+                        int dirImage = this.gettreeImage(dirName, false);
                         // The label is the folder name followed by its top-level file count.
-                        treeView1.Invoke(new Add(this.Add1),
-                            new object[] { Node, dirName + "" + files.Length.ToString() + "", sub, sub });
+                        treeView1.Invoke(new Add(this.AddTreeNode),
+                            new object[] { Node, dirName + "" + files.Length.ToString() + "", dirImage, dirImage });
                         TreeNode dirNode = treeNode;
                         dirNode.Tag = dir;
-                        string[] filessub = Directory.GetDirectories(dir);
-                        for (int x = 0; x < filessub.Length; x++)
+                        string[] subDirs = Directory.GetDirectories(dir);
+                        for (int x = 0; x < subDirs.Length; x++)
                         {
-                            string FName = filessub[x];
+                            string subDir = subDirs[x];
                             try
                             {
                                 treeNode = null;
-                                int iIndex = FName.LastIndexOf("\\") + 1;
-                                string validFileName = FName.Substring(iIndex);
-                                string[] subFiles = Directory.GetFiles(FName, "*", SearchOption.TopDirectoryOnly);
-                                int zImageIndex = this.gettreeImage(validFileName, false);
-                                treeView1.Invoke(new Add(this.Add1),
-                                    new object[] { dirNode, validFileName + "" + subFiles.Length.ToString() + "", zImageIndex, zImageIndex });
-                                TreeNode Noded = treeNode;
-                                Noded.Tag = FName;
+                                int iIndex = subDir.LastIndexOf("\\") + 1;
+                                string subDirName = subDir.Substring(iIndex);
+                                string[] subFiles = Directory.GetFiles(subDir, "*", SearchOption.TopDirectoryOnly);
+                                int subDirImage = this.gettreeImage(subDirName, false);
+                                treeView1.Invoke(new Add(this.AddTreeNode),
+                                    new object[] { dirNode, subDirName + "" + subFiles.Length.ToString() + "", subDirImage, subDirImage });
+                                TreeNode subDirNode = treeNode;
+                                subDirNode.Tag = subDir;
                                 // Adds two levels here, then recurses from the grandchild, so
                                 // every level below is reached.
-                                this.gettreeData(FName, Noded);
+                                this.gettreeData(subDir, subDirNode);
                             }
                             catch
                             {
@@ -134,7 +134,7 @@ namespace DataWipe
         /// passed; the new node is returned through treeNode.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Add1(TreeNode treeNodes, String strSource, int iImage, int yImage)
+        public void AddTreeNode(TreeNode treeNodes, String strSource, int iImage, int yImage)
         {
             if (treeView1.Nodes.Count == 0)
             {
@@ -158,14 +158,14 @@ namespace DataWipe
             {
                 if (e.Node.Checked)
                 {
-                    checkParent(e.Node);
+                    checkChildNodes(e.Node);
                     return;
                 }
-                checkSub(e.Node);
+                uncheckChildNodes(e.Node);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void checkParent(TreeNode parentNode)
+        private void checkChildNodes(TreeNode parentNode)
         {
             foreach (TreeNode childNode in parentNode.Nodes)
             {
@@ -173,7 +173,7 @@ namespace DataWipe
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void checkSub(TreeNode parentNode)
+        private void uncheckChildNodes(TreeNode parentNode)
         {
             foreach (TreeNode childNode in parentNode.Nodes)
             {
@@ -198,19 +198,18 @@ namespace DataWipe
             openfile.Multiselect = true;
             if (openfile.ShowDialog() == DialogResult.OK)
             {
-                String[] folders = openfile.FileNames;
+                String[] fileNames = openfile.FileNames;
 
-                if (folders.Length > 0)
+                if (fileNames.Length > 0)
                 {
                     // The folder of the first selected file fills the source box; with no
                     // separator nothing changes.
-                    int length = folders[0].LastIndexOf(Path.DirectorySeparatorChar);
-                    if (length == -1)
+                    int separatorIndex = fileNames[0].LastIndexOf(Path.DirectorySeparatorChar);
+                    if (separatorIndex == -1)
                     {
                         return;
                     }
-                    String drivepath = folders[0].Substring(0, length);
-                    sourcetxtBox.Text = drivepath;
+                    sourcetxtBox.Text = fileNames[0].Substring(0, separatorIndex);
                     selectingFiles = true;
                 }
 

@@ -112,7 +112,8 @@ namespace DataWipe
 
         /// <summary>
         /// Overwrites the selected disk's device with the chosen method, without the rename and
-        /// delete actions; PhysicalDiskWipeTracker reports each progress event and asks whether to stop.
+        /// delete actions; PhysicalDiskWipeTracker reports each progress event and asks whether to
+        /// stop.
         /// </summary>
         private void physicalDiskWiping_DoWork(object sender, DoWorkEventArgs e)
         {

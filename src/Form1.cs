@@ -24,7 +24,7 @@ namespace DataWipe
         public Form1()
         {
             InitializeComponent();
-            listString = new List<string>();
+            selectedFolderPaths = new List<string>();
             UserExtList = new List<string>();
             productName = "DataWipe";
             iExportType = string.Empty;
@@ -75,8 +75,8 @@ namespace DataWipe
         }
 
         /// <summary>
-        /// This is an async void handler, so an exception from LoadLogicalDrives is raised on the
-        /// UI context and is not caught here.
+        /// This is an async void handler, so an exception from RefreshDriveListAsync is raised on
+        /// the UI context and is not caught here.
         /// </summary>
         private async void Form1_Load(object sender, EventArgs e)
         {
@@ -90,13 +90,13 @@ namespace DataWipe
         /// </summary>
         private string FormatDiskSize(ulong bytes)
         {
-            double num = (double)bytes / 1024.0 / 1024.0 / 1024.0;
-            double num2 = num / 1024.0;
-            if (num2 >= 1.0)
+            double gigabytes = bytes / 1024.0 / 1024.0 / 1024.0;
+            double terabytes = gigabytes / 1024.0;
+            if (terabytes >= 1.0)
             {
-                return string.Format("{0:0.##} TB", num2);
+                return string.Format("{0:0.##} TB", terabytes);
             }
-            return string.Format("{0:0.##} GB", num);
+            return string.Format("{0:0.##} GB", gigabytes);
         }
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -105,17 +105,17 @@ namespace DataWipe
 
         /// <summary>
         /// Switches to folder mode and clears the previous selection before the dialog opens, so a
-        /// cancel leaves listString empty. The last chosen folder is kept under Variables.regcode
-        /// in the value "CNLIC".
+        /// cancel leaves selectedFolderPaths empty. The last chosen folder is kept under
+        /// Variables.regcode in the value "CNLIC".
         /// </summary>
         private void selectFolder_Click(object sender, EventArgs e)
         {
             try
             {
                 selectingFiles = false;
-                listString.Clear();
+                selectedFolderPaths.Clear();
                 BetterFolderBrowser betterFolderBrowser = new BetterFolderBrowser();
-                string text = string.Empty;
+                string startFolder = string.Empty;
                 // This is null when the key does not exist; then no start folder is read and
                 // nothing is saved.
                 RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(Variables.regcode, true);
@@ -127,7 +127,7 @@ namespace DataWipe
                         // An empty stored value is treated as no value.
                         if (value != null && value.ToString() != "")
                         {
-                            text = value.ToString();
+                            startFolder = value.ToString();
                         }
                     }
                     catch
@@ -137,9 +137,9 @@ namespace DataWipe
                 betterFolderBrowser.Title = "Select Folder";
                 // A stored folder that no longer exists is ignored, so the dialog opens at its
                 // default root.
-                if (text.Length > 0 && Directory.Exists(text))
+                if (startFolder.Length > 0 && Directory.Exists(startFolder))
                 {
-                    betterFolderBrowser.RootFolder = text;
+                    betterFolderBrowser.RootFolder = startFolder;
                 }
                 betterFolderBrowser.Multiselect = false;
                 // A cancel returns here, so the stored folder stays unchanged.
@@ -148,24 +148,24 @@ namespace DataWipe
                     registryKey?.Close();
                     return;
                 }
-                for (int num = 0; num < betterFolderBrowser.SelectedPaths.Length; num++)
+                for (int i = 0; i < betterFolderBrowser.SelectedPaths.Length; i++)
                 {
-                    listString.Add(betterFolderBrowser.SelectedPaths[num]);
+                    selectedFolderPaths.Add(betterFolderBrowser.SelectedPaths[i]);
                 }
                 try
                 {
                     if (betterFolderBrowser.SelectedPaths.Length == 1)
                     {
-                        this.sourcetxtBox.Text = listString[0];
+                        this.sourcetxtBox.Text = selectedFolderPaths[0];
                     }
                     else
                     {
                         // This branch shows only the part before the first backslash; for example,
                         // "C:\Data\A" shows "C:".
-                        int num2 = listString[0].IndexOf('\\');
-                        if (num2 != -1)
+                        int separatorIndex = selectedFolderPaths[0].IndexOf('\\');
+                        if (separatorIndex != -1)
                         {
-                            this.sourcetxtBox.Text = listString[0].Substring(0, num2);
+                            this.sourcetxtBox.Text = selectedFolderPaths[0].Substring(0, separatorIndex);
                         }
                     }
                 }
@@ -190,7 +190,7 @@ namespace DataWipe
             catch { }
         }
 
-        private List<string> listString;
+        private List<string> selectedFolderPaths;
 
         private static Func<string, char> nameFunction;
 
@@ -272,15 +272,15 @@ namespace DataWipe
 
         private PhysicalDiskItem selectedPhysicalDisk;
 
-        private static Random randomString = new Random();
+        private static Random random = new Random();
 
-        private int w;
+        private int nextButtonWidth;
 
-        private int h;
+        private int nextButtonHeight;
 
-        private int w1;
+        private int backButtonWidth;
 
-        private int h1;
+        private int backButtonHeight;
 
         private IContainer components;
 
