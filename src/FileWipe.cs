@@ -431,7 +431,7 @@ namespace DataWipe
                 // Round down to a whole number of pattern repeats so the buffer never ends
                 // mid-pattern. Example: 102400 with a 3-byte pattern gives 34133 * 3 = 102399. The
                 // checked block throws OverflowException instead of wrapping.
-                int iLength = checked((int)Math.Round(Math.Floor((double)DefaultBufferLength / (double)bytes.Length)) * bytes.Length);
+                int iLength = checked((int)Math.Round(Math.Floor((double)DefaultBufferLength / bytes.Length)) * bytes.Length);
 
                 // When the pattern is longer than the default length, the division gives 0; whole
                 // repeats are added until the length reaches 256. Example: a 300-byte pattern

@@ -117,7 +117,7 @@ namespace DataWipe
             {
                 return processedFiles.ToString() + " items have been wiped [" + ByteSizeLib.ByteSize.FromBytes(processedBytes) + "]";
             }
-            percentage = ((double)processedFiles / (double)totalFiles) * 100;
+            percentage = ((double)processedFiles / totalFiles) * 100;
             // Clamped because the processed count can pass the total.
             percentage = Math.Max(0, Math.Min(100, percentage));
             // Up to six decimals with no trailing zeros: 1 of 3 gives "33.333333", 1 of 2 gives

@@ -59,7 +59,7 @@ namespace DataWipe
                     }
                 }
             }));
-            Form1.selectedFiles = Form1.selectedFiles.Distinct<TreeNode>().ToList<TreeNode>();
+            Form1.selectedFiles = Form1.selectedFiles.Distinct().ToList();
             if (Form1.selectedFiles.Count != 0)
             {
                 // Invoke runs ShowWipeOptionsTab on the UI thread and waits for it to finish before

@@ -86,10 +86,10 @@ namespace DataWipe
                     // A tag of another type becomes null, the path becomes empty, and the lookup
                     // returns only placeholders.
                     var tag = selectedFiles[0].Tag as Variables.FileOrFolderTag;
-                    GetPhysicalDiskInfoForFileOrFolder(tag?.FullPath ?? "", out string model2, out string serial2, out string iface2);
-                    data.DiskModel = (!string.IsNullOrWhiteSpace(model2) && model2 != "-") ? model2 : "-";
-                    data.DiskSerialNumber = (!string.IsNullOrWhiteSpace(serial2) && serial2 != "-") ? serial2 : "-";
-                    data.Transport = (!string.IsNullOrWhiteSpace(iface2) && iface2 != "-") ? iface2 : "Unknown";
+                    GetPhysicalDiskInfoForFileOrFolder(tag?.FullPath ?? "", out string itemModel, out string itemSerial, out string itemIface);
+                    data.DiskModel = (!string.IsNullOrWhiteSpace(itemModel) && itemModel != "-") ? itemModel : "-";
+                    data.DiskSerialNumber = (!string.IsNullOrWhiteSpace(itemSerial) && itemSerial != "-") ? itemSerial : "-";
+                    data.Transport = (!string.IsNullOrWhiteSpace(itemIface) && itemIface != "-") ? itemIface : "Unknown";
                 }
             }
             catch
@@ -97,9 +97,6 @@ namespace DataWipe
                 data.DiskSerialNumber = "-";
                 data.Transport = "Unknown";
             }
-            // File and folder wipes always assume 512-byte sectors.
-            long sectorSize = 512;
-            long sectorsTotal = (totalDataBytes + sectorSize - 1) / sectorSize;
             data.ErasurePasses = Variables.passesforWipe.ToString();
             data.ErasedData = erasedFiles + "/" + totalFiles + FormatBytesPercentage(dataProcessedBytes, totalDataBytes);
             data.VerifiedData = verifiedFiles > 0 ? verifiedFiles + "/" + totalFiles + FormatBytesPercentage(verifiedFiles, totalFiles) : "-";
@@ -151,8 +148,8 @@ namespace DataWipe
             if (totalBytes <= 0) return "-";
             // 256 of 1024 bytes gives " (25.00 %)". The "F2" format uses the current culture's
             // decimal separator.
-            double percent = ((double)processedBytes / (double)totalBytes) * 100.0;
-            return $" (" + percent.ToString("F2") + " %)";
+            double percent = ((double)processedBytes / totalBytes) * 100.0;
+            return " (" + percent.ToString("F2") + " %)";
         }
         /// <summary>
         /// Builds a file/folder report from the total and verified byte counts.
